@@ -1,0 +1,127 @@
+namespace com.firstdata.Merchant.gmfV208Wsdl {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="com/firstdata/Merchant/gmfV2.08")]
+    public partial class FraudMitGrp {
+        
+        private FraudMitType zipMtchField;
+        
+        private bool zipMtchFieldSpecified;
+        
+        private FraudMitType strMtchField;
+        
+        private bool strMtchFieldSpecified;
+        
+        private FraudMitType nmMtchField;
+        
+        private bool nmMtchFieldSpecified;
+        
+        private FraudMitType teleMtchField;
+        
+        private bool teleMtchFieldSpecified;
+        
+        private FraudMitType emailMtchField;
+        
+        private bool emailMtchFieldSpecified;
+        
+        public FraudMitType ZipMtch {
+            get {
+                return this.zipMtchField;
+            }
+            set {
+                this.zipMtchField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ZipMtchSpecified {
+            get {
+                return this.zipMtchFieldSpecified;
+            }
+            set {
+                this.zipMtchFieldSpecified = value;
+            }
+        }
+        
+        public FraudMitType StrMtch {
+            get {
+                return this.strMtchField;
+            }
+            set {
+                this.strMtchField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool StrMtchSpecified {
+            get {
+                return this.strMtchFieldSpecified;
+            }
+            set {
+                this.strMtchFieldSpecified = value;
+            }
+        }
+        
+        public FraudMitType NmMtch {
+            get {
+                return this.nmMtchField;
+            }
+            set {
+                this.nmMtchField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool NmMtchSpecified {
+            get {
+                return this.nmMtchFieldSpecified;
+            }
+            set {
+                this.nmMtchFieldSpecified = value;
+            }
+        }
+        
+        public FraudMitType TeleMtch {
+            get {
+                return this.teleMtchField;
+            }
+            set {
+                this.teleMtchField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool TeleMtchSpecified {
+            get {
+                return this.teleMtchFieldSpecified;
+            }
+            set {
+                this.teleMtchFieldSpecified = value;
+            }
+        }
+        
+        public FraudMitType EmailMtch {
+            get {
+                return this.emailMtchField;
+            }
+            set {
+                this.emailMtchField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool EmailMtchSpecified {
+            get {
+                return this.emailMtchFieldSpecified;
+            }
+            set {
+                this.emailMtchFieldSpecified = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,34 @@
+namespace com.firstdata.Merchant.gmfV208Wsdl {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="com/firstdata/Merchant/gmfV2.08")]
+    public partial class PINGrp {
+        
+        private string pINDataField;
+        
+        private string keySerialNumDataField;
+        
+        public string PINData {
+            get {
+                return this.pINDataField;
+            }
+            set {
+                this.pINDataField = value;
+            }
+        }
+        
+        public string KeySerialNumData {
+            get {
+                return this.keySerialNumDataField;
+            }
+            set {
+                this.keySerialNumDataField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,156 @@
+namespace com.firstdata.Merchant.gmfV208Wsdl {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="com/firstdata/Merchant/gmfV2.08")]
+    public partial class PurchCardlvl2Grp {
+        
+        private string taxAmtField;
+        
+        private TaxIndType taxIndField;
+        
+        private bool taxIndFieldSpecified;
+        
+        private string purchIdfrField;
+        
+        private string pCOrderNumField;
+        
+        private string discntAmtField;
+        
+        private string frghtAmtField;
+        
+        private string dutyAmtField;
+        
+        private string destPostalCodeField;
+        
+        private string shipFromPostalCodeField;
+        
+        private string destCtryCodeField;
+        
+        private string merchTaxIDField;
+        
+        private string prodDescField;
+        
+        public string TaxAmt {
+            get {
+                return this.taxAmtField;
+            }
+            set {
+                this.taxAmtField = value;
+            }
+        }
+        
+        public TaxIndType TaxInd {
+            get {
+                return this.taxIndField;
+            }
+            set {
+                this.taxIndField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool TaxIndSpecified {
+            get {
+                return this.taxIndFieldSpecified;
+            }
+            set {
+                this.taxIndFieldSpecified = value;
+            }
+        }
+        
+        public string PurchIdfr {
+            get {
+                return this.purchIdfrField;
+            }
+            set {
+                this.purchIdfrField = value;
+            }
+        }
+        
+        public string PCOrderNum {
+            get {
+                return this.pCOrderNumField;
+            }
+            set {
+                this.pCOrderNumField = value;
+            }
+        }
+        
+        public string DiscntAmt {
+            get {
+                return this.discntAmtField;
+            }
+            set {
+                this.discntAmtField = value;
+            }
+        }
+        
+        public string FrghtAmt {
+            get {
+                return this.frghtAmtField;
+            }
+            set {
+                this.frghtAmtField = value;
+            }
+        }
+        
+        public string DutyAmt {
+            get {
+                return this.dutyAmtField;
+            }
+            set {
+                this.dutyAmtField = value;
+            }
+        }
+        
+        public string DestPostalCode {
+            get {
+                return this.destPostalCodeField;
+            }
+            set {
+                this.destPostalCodeField = value;
+            }
+        }
+        
+        public string ShipFromPostalCode {
+            get {
+                return this.shipFromPostalCodeField;
+            }
+            set {
+                this.shipFromPostalCodeField = value;
+            }
+        }
+        
+        public string DestCtryCode {
+            get {
+                return this.destCtryCodeField;
+            }
+            set {
+                this.destCtryCodeField = value;
+            }
+        }
+        
+        public string MerchTaxID {
+            get {
+                return this.merchTaxIDField;
+            }
+            set {
+                this.merchTaxIDField = value;
+            }
+        }
+        
+        public string ProdDesc {
+            get {
+                return this.prodDescField;
+            }
+            set {
+                this.prodDescField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,237 @@
+namespace com.firstdata.Merchant.gmfV208Wsdl {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="com/firstdata/Merchant/gmfV2.08")]
+    public partial class VoidTOReversalRequestDetails {
+        
+        private CommonGrp commonGrpField;
+        
+        private BillPayGrp billPayGrpField;
+        
+        private AltMerchNameAndAddrGrp altMerchNameAndAddrGrpField;
+        
+        private CardGrp cardGrpField;
+        
+        private CheckGrp checkGrpField;
+        
+        private TeleCheckECAGrp teleCheckECAGrpField;
+        
+        private PINGrp pINGrpField;
+        
+        private AddtlAmtGrp[] addtlAmtGrpField;
+        
+        private EMVGrp eMVGrpField;
+        
+        private TAGrp tAGrpField;
+        
+        private OfferGrp offerGrpField;
+        
+        private EcommGrp ecommGrpField;
+        
+        private SecrTxnGrp secrTxnGrpField;
+        
+        private object itemField;
+        
+        private EbtGrp ebtGrpField;
+        
+        private DebitGrp debitGrpField;
+        
+        private PurchCardlvl2Grp purchCardlvl2GrpField;
+        
+        private OrderGrp orderGrpField;
+        
+        private StoredValueGrp storedValueGrpField;
+        
+        private OrigAuthGrp origAuthGrpField;
+        
+        public CommonGrp CommonGrp {
+            get {
+                return this.commonGrpField;
+            }
+            set {
+                this.commonGrpField = value;
+            }
+        }
+        
+        public BillPayGrp BillPayGrp {
+            get {
+                return this.billPayGrpField;
+            }
+            set {
+                this.billPayGrpField = value;
+            }
+        }
+        
+        public AltMerchNameAndAddrGrp AltMerchNameAndAddrGrp {
+            get {
+                return this.altMerchNameAndAddrGrpField;
+            }
+            set {
+                this.altMerchNameAndAddrGrpField = value;
+            }
+        }
+        
+        public CardGrp CardGrp {
+            get {
+                return this.cardGrpField;
+            }
+            set {
+                this.cardGrpField = value;
+            }
+        }
+        
+        public CheckGrp CheckGrp {
+            get {
+                return this.checkGrpField;
+            }
+            set {
+                this.checkGrpField = value;
+            }
+        }
+        
+        public TeleCheckECAGrp TeleCheckECAGrp {
+            get {
+                return this.teleCheckECAGrpField;
+            }
+            set {
+                this.teleCheckECAGrpField = value;
+            }
+        }
+        
+        public PINGrp PINGrp {
+            get {
+                return this.pINGrpField;
+            }
+            set {
+                this.pINGrpField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("AddtlAmtGrp")]
+        public AddtlAmtGrp[] AddtlAmtGrp {
+            get {
+                return this.addtlAmtGrpField;
+            }
+            set {
+                this.addtlAmtGrpField = value;
+            }
+        }
+        
+        public EMVGrp EMVGrp {
+            get {
+                return this.eMVGrpField;
+            }
+            set {
+                this.eMVGrpField = value;
+            }
+        }
+        
+        public TAGrp TAGrp {
+            get {
+                return this.tAGrpField;
+            }
+            set {
+                this.tAGrpField = value;
+            }
+        }
+        
+        public OfferGrp OfferGrp {
+            get {
+                return this.offerGrpField;
+            }
+            set {
+                this.offerGrpField = value;
+            }
+        }
+        
+        public EcommGrp EcommGrp {
+            get {
+                return this.ecommGrpField;
+            }
+            set {
+                this.ecommGrpField = value;
+            }
+        }
+        
+        public SecrTxnGrp SecrTxnGrp {
+            get {
+                return this.secrTxnGrpField;
+            }
+            set {
+                this.secrTxnGrpField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("AmexGrp", typeof(AmexGrp))]
+        [System.Xml.Serialization.XmlElementAttribute("DSGrp", typeof(DSGrp))]
+        [System.Xml.Serialization.XmlElementAttribute("MCGrp", typeof(MCGrp))]
+        [System.Xml.Serialization.XmlElementAttribute("VisaGrp", typeof(VisaGrp))]
+        public object Item {
+            get {
+                return this.itemField;
+            }
+            set {
+                this.itemField = value;
+            }
+        }
+        
+        public EbtGrp EbtGrp {
+            get {
+                return this.ebtGrpField;
+            }
+            set {
+                this.ebtGrpField = value;
+            }
+        }
+        
+        public DebitGrp DebitGrp {
+            get {
+                return this.debitGrpField;
+            }
+            set {
+                this.debitGrpField = value;
+            }
+        }
+        
+        public PurchCardlvl2Grp PurchCardlvl2Grp {
+            get {
+                return this.purchCardlvl2GrpField;
+            }
+            set {
+                this.purchCardlvl2GrpField = value;
+            }
+        }
+        
+        public OrderGrp OrderGrp {
+            get {
+                return this.orderGrpField;
+            }
+            set {
+                this.orderGrpField = value;
+            }
+        }
+        
+        public StoredValueGrp StoredValueGrp {
+            get {
+                return this.storedValueGrpField;
+            }
+            set {
+                this.storedValueGrpField = value;
+            }
+        }
+        
+        public OrigAuthGrp OrigAuthGrp {
+            get {
+                return this.origAuthGrpField;
+            }
+            set {
+                this.origAuthGrpField = value;
+            }
+        }
+    }
+}
