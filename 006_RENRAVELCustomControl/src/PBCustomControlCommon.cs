@@ -116,6 +116,21 @@ namespace RENRAVEL.CustomControl
         }
 
         /// <summary>
+        /// 부모 배경 그리기: paints the parent's background under the child, for the parts that the
+        /// child leaves transparent. The child hands in its own InvokePaintBackground, which is
+        /// protected.
+        /// </summary>
+        internal static void DrawParentBackground(Control _ctlChild, Graphics _g, System.Action<Control, PaintEventArgs> _fnInvokePaintBackground)
+        {
+            if (_ctlChild.Parent == null)
+                return;
+            GraphicsState gsState = _g.Save();
+            _g.TranslateTransform(-_ctlChild.Left, -_ctlChild.Top);
+            _fnInvokePaintBackground(_ctlChild.Parent, new PaintEventArgs(_g, _ctlChild.Bounds));
+            _g.Restore(gsState);
+        }
+
+        /// <summary>
         /// ContentAlignment To StringFormat
         /// </summary>
         /// <param name="_enmContentAlignment"></param>

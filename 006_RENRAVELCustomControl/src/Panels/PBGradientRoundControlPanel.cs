@@ -38,7 +38,7 @@ namespace RENRAVEL.CustomControl.Panels
         /// GradientMode
         /// </summary>
         [Browsable(true)]
-        [DefaultValue(typeof(Color), "WhiteSmoke")]
+        [DefaultValue(typeof(LinearGradientMode), "Vertical")]
         [Category("PB OPTION")]
         public LinearGradientMode GradientMode
         {

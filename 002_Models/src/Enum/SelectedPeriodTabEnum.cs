@@ -1,0 +1,11 @@
+namespace Models.Enum
+{
+    public enum SelectedPeriodTabEnum
+    {
+        Today,
+        Week,
+        Month,
+        Year,
+        Custom
+    }
+}

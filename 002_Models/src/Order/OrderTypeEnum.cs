@@ -1,0 +1,12 @@
+namespace Models.Order
+{
+    public enum OrderTypeEnum
+    {
+        TakeOut,
+        Eatin,
+        Drivethru,
+        Delivery,
+        Receipt,
+        Kiosk
+    }
+}
