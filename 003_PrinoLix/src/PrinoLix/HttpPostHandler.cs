@@ -102,32 +102,15 @@ namespace PrinoLix
             if (dwResponse != null && dwResponse.Status != null && dwResponse.Status.StatusCode != null)
             {
                 //Do not parse Status.StatusDesc for "ok". It is not reliable
+                // Only an OK reply carries a GMF payload; any other status returns "" and the
+                // caller reads strStatusCode. XmlSerializer has already unescaped the payload text.
                 if (dwResponse.Status.StatusCode.Equals("OK", StringComparison.CurrentCultureIgnoreCase))
                     {
-                    // With an OK status, TransactionResponse and its Payload are read without null
-                    // checks.
-                    strReturnCode = dwResponse.TransactionResponse.ReturnCode;
-                    stringOutData = dwResponse.TransactionResponse.Payload.Value;
-                    if (stringOutData != null)
+                    if (dwResponse.TransactionResponse != null)
                     {
-                        PayloadTypeEncoding gmfEncoding = dwResponse.TransactionResponse.Payload.Encoding;
-                        if (gmfEncoding == PayloadTypeEncoding.xml_escape)
-                        {
-                            // &amp; is replaced last, so "&amp;lt;" becomes "&lt;" rather than
-                            // "<". Other entities such as &quot; are left as they are.
-                            stringOutData = stringOutData.Replace("&gt;", ">").Replace("&lt;", "<").Replace("&amp;", "&");
-                        }
-                    }
-                }
-                else
-                {
-                    // stringOutData is still "" here, so this always returns the whole transport
-                    // reply, with the same three entities unescaped, in place of a payload.
-                    if (stringOutData != null)
-                    {
-                        {
-                            stringOutData = responseMessage.Replace("&gt;", ">").Replace("&lt;", "<").Replace("&amp;", "&");
-                        }
+                        strReturnCode = dwResponse.TransactionResponse.ReturnCode;
+                        if (dwResponse.TransactionResponse.Payload != null)
+                            stringOutData = dwResponse.TransactionResponse.Payload.Value;
                     }
                 }
             }

@@ -1,4 +1,4 @@
-namespace com {
+namespace PrinoLix {
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
     [System.SerializableAttribute()]

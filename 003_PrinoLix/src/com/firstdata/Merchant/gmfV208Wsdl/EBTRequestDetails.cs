@@ -1,4 +1,4 @@
-namespace com.firstdata.Merchant.gmfV208Wsdl {
+namespace PrinoLix {
     using System.Xml.Serialization;
     
     
