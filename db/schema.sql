@@ -71,3 +71,88 @@ CREATE TABLE KDS_NOTEFICATION_SETTINGS (
     SOUND_FILE_PATH nvarchar(260) NOT NULL DEFAULT '',
     GENERAL_OUTPUT_SOUND_DEVICE nvarchar(200) NOT NULL DEFAULT ''
 );
+
+-- 004_DorneVan (kitchen display): the checks that the POS sends to the kitchen, and what the display filters them by.
+-- Menu categories; KDS_CATEGORY holds the ones each display shows, by the display's id (its guid setting).
+CREATE TABLE ITEM_GROUP (
+    GROUP_CODE nvarchar(10) NOT NULL PRIMARY KEY,
+    GROUP_NAME nvarchar(50) NOT NULL DEFAULT ''
+);
+
+CREATE TABLE KDS_CATEGORY (
+    KDS_ID nvarchar(36) NOT NULL,
+    GROUP_CODE nvarchar(10) NOT NULL,
+    CONSTRAINT PK_KDS_CATEGORY PRIMARY KEY (KDS_ID, GROUP_CODE)
+);
+
+CREATE TABLE TABLE_INFO (
+    TABLE_CODE nvarchar(10) NOT NULL PRIMARY KEY,
+    TABLE_NAME nvarchar(50) NOT NULL DEFAULT ''
+);
+
+-- The owner's password opens the display's Options.
+CREATE TABLE EMPLOYEE (
+    EMP_NO nvarchar(10) NOT NULL PRIMARY KEY,
+    EMP_NAME nvarchar(50) NOT NULL DEFAULT '',
+    PASSWORD nvarchar(20) NOT NULL DEFAULT '',
+    IS_OWNER bit NOT NULL DEFAULT 0
+);
+
+-- The program version of each POS terminal, e.g. 712500 for 7.1.2.5.00.
+CREATE TABLE POS_VERSION (
+    POS_ID nvarchar(10) NOT NULL PRIMARY KEY,
+    VERSION int NOT NULL
+);
+
+-- Checks: BUSINESS_TYPE T take-out, E eat-in, R drive-thru, D delivery, C catering, A kiosk; a dine-in check has a table.
+-- ORDER_STATUS and ITEM_STATUS hold the display's OrderStatusEnum (0 new, 1 changed, 4 done, 6 hold, 8 picked up).
+-- Times in minutes: DELIVERY_TIME after ORDER_TIME the delivery is late, MIN_TIME/MAX_TIME the item's delays.
+CREATE TABLE ORDER_KDS_H (
+    SALE_DATE nvarchar(8) NOT NULL,
+    CHECK_NO nvarchar(20) NOT NULL,
+    BUSINESS_TYPE nchar(1) NOT NULL,
+    TABLE_CODE nvarchar(10) NULL,
+    ORDER_TIME datetime NOT NULL,
+    DELIVERY_TIME int NOT NULL DEFAULT 0,
+    ORDER_STATUS int NOT NULL DEFAULT 0,
+    CONSTRAINT PK_ORDER_KDS_H PRIMARY KEY (SALE_DATE, CHECK_NO)
+);
+
+-- Item lines: SNO 0 is the item, SNO 1.. its sub-items. KMEMOS and MODEFIERS are lists separated by '…', a modifier
+-- being HCode‡ECode‡AddCode‡Text‡Price. The PREVIOUS_ columns hold the line as it was before the POS last changed it
+-- (NULL: never changed; '0': it had none).
+CREATE TABLE ORDER_KDS_D (
+    SALE_DATE nvarchar(8) NOT NULL,
+    CHECK_NO nvarchar(20) NOT NULL,
+    LNO int NOT NULL,
+    SNO int NOT NULL DEFAULT 0,
+    ITEM_CODE nvarchar(20) NOT NULL,
+    GROUP_CODE nvarchar(10) NOT NULL,
+    ITEM_NAME nvarchar(100) NOT NULL,
+    ITEM_NAME2 nvarchar(100) NOT NULL DEFAULT '',
+    ITEM_ALIAS nvarchar(100) NOT NULL DEFAULT '',
+    SIZE_NAME nvarchar(50) NOT NULL DEFAULT '',
+    QTY int NOT NULL DEFAULT 1,
+    PRICE decimal(10,2) NOT NULL DEFAULT 0,
+    ITEM_STATUS int NOT NULL DEFAULT 0,
+    ORDER_TIME datetime NOT NULL,
+    HOLD_TIME datetime NULL,
+    MIN_TIME int NOT NULL DEFAULT 0,
+    MAX_TIME int NOT NULL DEFAULT 0,
+    KMEMOS nvarchar(400) NOT NULL DEFAULT '',
+    MODEFIERS nvarchar(400) NOT NULL DEFAULT '',
+    PREVIOUS_ITEM_QTY nvarchar(10) NULL,
+    PREVIOUS_KMEMOS nvarchar(400) NULL,
+    PREVIOUS_MODEFIERS nvarchar(400) NULL,
+    CONSTRAINT PK_ORDER_KDS_D PRIMARY KEY (SALE_DATE, CHECK_NO, LNO, SNO)
+);
+
+-- Lines taken off a check after it was sent; the display shows them cancelled.
+CREATE TABLE ORDER_KDS_CANCEL (
+    SALE_DATE nvarchar(8) NOT NULL,
+    CHECK_NO nvarchar(20) NOT NULL,
+    LNO int NOT NULL,
+    CANCEL_TIME datetime NOT NULL,
+    CONSTRAINT PK_ORDER_KDS_CANCEL PRIMARY KEY (SALE_DATE, CHECK_NO, LNO)
+);
+-- end of 004_DorneVan

@@ -54,3 +54,18 @@ INSERT INTO BAS_D (BASH_CODE, BASD_CODE, BASD_NAME, FILED1) VALUES
     ('CO', '108', 'Subtotal 1 back', 'DCF8FF'), ('CO', '109', 'Subtotal 1 fore', '000000'),
     ('CO', '110', 'Subtotal 2 back', 'F0F0F0'), ('CO', '111', 'Subtotal 2 fore', '000000');
 -- end of 001_ZENMETORUtil
+
+-- 004_DorneVan (kitchen display): categories, tables, the owner, the POS version and two checks on the board.
+INSERT INTO ITEM_GROUP (GROUP_CODE, GROUP_NAME) VALUES ('10', 'Grill'), ('20', 'Fryer'), ('30', 'Drinks');
+INSERT INTO TABLE_INFO (TABLE_CODE, TABLE_NAME) VALUES ('T01', 'Table 1'), ('T02', 'Table 2'), ('P01', 'Patio 1');
+INSERT INTO EMPLOYEE (EMP_NO, EMP_NAME, PASSWORD, IS_OWNER) VALUES ('1', 'Owner', '1234', 1), ('2', 'Cashier', '1111', 0);
+INSERT INTO POS_VERSION (POS_ID, VERSION) VALUES ('01', 712500);
+INSERT INTO ORDER_KDS_H (SALE_DATE, CHECK_NO, BUSINESS_TYPE, TABLE_CODE, ORDER_TIME) VALUES
+    ('20260105', '1001', 'E', NULL, '2026-01-05 12:00:00'),
+    ('20260105', '1002', 'E', 'T01', '2026-01-05 12:05:00');
+INSERT INTO ORDER_KDS_D (SALE_DATE, CHECK_NO, LNO, SNO, ITEM_CODE, GROUP_CODE, ITEM_NAME, SIZE_NAME, QTY, PRICE, ORDER_TIME, KMEMOS, MODEFIERS) VALUES
+    ('20260105', '1001', 1, 0, 'B100', '10', 'Burger', '', 2, 8.50, '2026-01-05 12:00:00', N'No onion', N'M1‡E1‡A1‡Extra cheese‡1.00'),
+    ('20260105', '1001', 2, 0, 'F100', '20', 'Fries', 'Large', 1, 3.00, '2026-01-05 12:00:00', '', ''),
+    ('20260105', '1002', 1, 0, 'C100', '10', 'Combo', '', 1, 11.00, '2026-01-05 12:05:00', '', ''),
+    ('20260105', '1002', 1, 1, 'S100', '30', 'Soda', '', 1, 0, '2026-01-05 12:05:00', '', '');
+-- end of 004_DorneVan

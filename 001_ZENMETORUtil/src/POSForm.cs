@@ -12,9 +12,6 @@ namespace ZENMETOR.Util
 {
     public class POSForm : Form
     {
-        [DllImport("user32.dll", EntryPoint = "GetFocus", CharSet = CharSet.Auto)]
-        internal static extern IntPtr GetFocus();
-
         private bool m_bApplyNTEP = false;
 
         private System.ComponentModel.IContainer components = null;
@@ -277,15 +274,14 @@ namespace ZENMETOR.Util
         }
 
         /// <summary>
-        /// Returns null when no window in this thread has focus, or when the focused handle does
-        /// not belong to a WinForms control.
+        /// Follows the active controls down through nested containers; null when no control of
+        /// this form has focus. It needs no user32 call, so it works under Mono too.
         /// </summary>
         protected Control GetFocusControl()
         {
-            Control ctlFocus = null;
-            IntPtr hFocus = GetFocus();
-            if (hFocus != IntPtr.Zero)
-                ctlFocus = Control.FromHandle(hFocus);
+            Control ctlFocus = this.ActiveControl;
+            while (ctlFocus is ContainerControl && ((ContainerControl)ctlFocus).ActiveControl != null)
+                ctlFocus = ((ContainerControl)ctlFocus).ActiveControl;
             return ctlFocus;
         }
 

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using RegistrationHelpers;
 
 namespace ZENMETOR.Util
 {

@@ -1,5 +1,4 @@
 using log4net;
-using Models.Station;
 using System;
 using System.Collections.Generic;
 using System.Collections;

@@ -219,13 +219,13 @@ namespace NorsaBex
                     if ( !postBack.Pass )
                         {
                         MessageHandling( postBack.FailedCode.Value );
-                        result = new Result( postBack, IsDemo ? KeyStatus.DEMO : KeyStatus.ACTIVE, postData, postBack.LicenseType );
+                        result = new Result( postBack, IsDemo ? KeyStatus.Demo : KeyStatus.Full, postData, postBack.LicenseType );
                         }
                     else if ( postBack.Pass == b )
                         {
                         var msg = new F_BAS_MESSAGE( "Done", "The registration has been successfully done" );
                         msg.ShowDialog();
-                        result = new Result( postBack, IsDemo ? KeyStatus.DEMO : KeyStatus.ACTIVE, postData, postBack.LicenseType );
+                        result = new Result( postBack, IsDemo ? KeyStatus.Demo : KeyStatus.Full, postData, postBack.LicenseType );
                         Close();
                         }
                     }

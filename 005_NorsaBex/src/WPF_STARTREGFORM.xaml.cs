@@ -36,11 +36,11 @@ namespace NorsaBex
             {
                 switch (posType.Value)
                 {
-                    case Models.Enum.PosTypeEnum.QDS:
+                    case Models.Enum.PosTypeEnum.Queue:
                         this.label.Content += " (QDS)";
                         this.lblHeader.Text += " (QDS)";
                         break;
-                    case Models.Enum.PosTypeEnum.KDS:
+                    case Models.Enum.PosTypeEnum.Kitchen:
                         this.label.Content += " (KDS)";
                         this.lblHeader.Text += " (KDS)";
                         break;

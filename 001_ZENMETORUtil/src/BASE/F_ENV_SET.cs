@@ -5,8 +5,6 @@ using System.Data.Sql;
 using System.Drawing;
 using System.Net;
 using System.Windows.Forms;
-using PB;
-using PB.Configuration;
 using System.DirectoryServices;
 
 namespace ZENMETOR.Util.BASE

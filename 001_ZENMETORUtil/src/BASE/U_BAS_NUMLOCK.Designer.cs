@@ -1,4 +1,3 @@
-using ZENMETOR.POSControls;
 
 namespace ZENMETOR.Util.BASE
 {
@@ -30,22 +29,22 @@ namespace ZENMETOR.Util.BASE
         /// </summary>
         private void InitializeComponent()
         {
-            this.btnOK = new ZENMETOR.POSControls.POSc1Button();
-            this.btnCancel = new ZENMETOR.POSControls.POSc1Button();
-            this.btnFinish = new ZENMETOR.POSControls.POSc1Button();
-            this.btn0 = new ZENMETOR.POSControls.POSc1Button();
-            this.btn05 = new ZENMETOR.POSControls.POSc1Button();
-            this.btn04 = new ZENMETOR.POSControls.POSc1Button();
-            this.btnClear = new ZENMETOR.POSControls.POSc1Button();
-            this.btn06 = new ZENMETOR.POSControls.POSc1Button();
-            this.btnClose = new ZENMETOR.POSControls.POSc1Button();
-            this.btn03 = new ZENMETOR.POSControls.POSc1Button();
-            this.btnEtc = new ZENMETOR.POSControls.POSc1Button();
-            this.btn07 = new ZENMETOR.POSControls.POSc1Button();
-            this.btn09 = new ZENMETOR.POSControls.POSc1Button();
-            this.btn02 = new ZENMETOR.POSControls.POSc1Button();
-            this.btn01 = new ZENMETOR.POSControls.POSc1Button();
-            this.btn08 = new ZENMETOR.POSControls.POSc1Button();
+            this.btnOK = new POSc1Button();
+            this.btnCancel = new POSc1Button();
+            this.btnFinish = new POSc1Button();
+            this.btn0 = new POSc1Button();
+            this.btn05 = new POSc1Button();
+            this.btn04 = new POSc1Button();
+            this.btnClear = new POSc1Button();
+            this.btn06 = new POSc1Button();
+            this.btnClose = new POSc1Button();
+            this.btn03 = new POSc1Button();
+            this.btnEtc = new POSc1Button();
+            this.btn07 = new POSc1Button();
+            this.btn09 = new POSc1Button();
+            this.btn02 = new POSc1Button();
+            this.btn01 = new POSc1Button();
+            this.btn08 = new POSc1Button();
             this.SuspendLayout();
             // 
             // btnOK

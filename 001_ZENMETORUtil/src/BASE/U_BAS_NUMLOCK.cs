@@ -1,4 +1,3 @@
-using ZENMETOR.POSControls;
 using System;
 using System.Windows.Forms;
 

@@ -7,9 +7,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using GeneralCertify.Helpers;
 using POPsAuthService.Models;
-using NorsaBex.Helper.WPFs;
 using RegistrationHelpers;
-using POPsAuthService.Models.Enum;
 using Models.Enum;
 
 namespace NorsaBex.Helper
@@ -295,9 +293,9 @@ namespace NorsaBex.Helper
 
                 if (!isOk)
                 {
-                    MessageBox.Show(@"The Registration information changed\n
-                            1-Maybe the service returned an incorrect information\n
-                            2-Maybe the device number or business name\phone changed", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("The Registration information changed\n" +
+                            "1-Maybe the service returned an incorrect information\n" +
+                            "2-Maybe the device number or business name\\phone changed", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return null;
                 }
                 // The background check runs at most once per process, because Status stays Created
@@ -630,6 +628,7 @@ namespace NorsaBex.Helper
             store.AppendLine($"UPDATE BAS_D SET FILED16 = N'{pdata.agentReseller?.Replace("'", "''")}' WHERE BASH_CODE = 'CF' AND BASD_CODE = '100'");
             store.AppendLine($"UPDATE BAS_D SET FILED17 = N'{pdata.agentName?.Replace("'", "''")}' WHERE BASH_CODE = 'CF' AND BASD_CODE = '100'");
             store.AppendLine($"UPDATE BAS_D SET FILED18 = N'{pdata.agentPhone?.Replace("'", "''")}' WHERE BASH_CODE = 'CF' AND BASD_CODE = '100'");
+            store.AppendLine($"UPDATE BAS_D SET FILED19 = N'{pdata.agentEmail?.Replace("'", "''")}' WHERE BASH_CODE = 'CF' AND BASD_CODE = '100'");
 
             // All statements go to the database as one newline-separated batch.
             ExecuteDatabaseQueryDelegate(store.ToString());
