@@ -40,6 +40,17 @@ namespace Payments
             {
                 case "firstdata":
                     return FirstData(ci, url ?? "http://127.0.0.1:18080/datawire");
+                case "worldpay":
+                    return SoapJobs.WorldPay(ci, args);
+                case "merchantware":
+                    return SoapJobs.MerchantWare(ci, args);
+                case "gift":
+                    return SoapJobs.Gift(ci, args);
+                case "datacap":
+                case "datacapemv":
+                case "poslink":
+                case "precidia":
+                    return Terminals.Run(args[0].ToLower(), ci, args);
                 default:
                     Console.Error.WriteLine("unknown processor " + args[0]);
                     return 2;

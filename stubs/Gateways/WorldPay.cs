@@ -17,6 +17,7 @@ namespace Gateways
 
         class Entry { public string OrderId, HistoryId, Kind, Card; public float Amount; public bool Voided; }
         readonly List<Entry> seen = new List<Entry>();
+        int history = 1000, orders = 5000;
 
         public string Handle(string body)
         {
@@ -28,14 +29,14 @@ namespace Gateways
             Func<string, string> f = name => (string)arg.Elements().FirstOrDefault(e => e.Name.LocalName == name);
             float amount = float.Parse(f("amount") ?? "0", CultureInfo.InvariantCulture);
             Entry orig = seen.LastOrDefault(e => e.HistoryId == f("historyid") && (string.IsNullOrEmpty(f("orderid")) || e.OrderId == f("orderid")));
-            Entry entry = new Entry { Kind = call.Name.LocalName, Amount = amount, HistoryId = (seen.Count + 1001).ToString() };
+            Entry entry = new Entry { Kind = call.Name.LocalName, Amount = amount };
             string refusal = null;
             switch (entry.Kind)
             {
                 case "processCCAuth":
                     entry.Card = string.IsNullOrEmpty(f("ccnum")) ? new string((f("track2") ?? "").TrimStart(';').TakeWhile(char.IsDigit).ToArray()) : f("ccnum");
-                    entry.OrderId = (seen.Count + 5001).ToString();
                     if (entry.Card.Length < 12) refusal = "NO CARD NUMBER";
+                    else entry.OrderId = (++orders).ToString();
                     break;
                 case "processCCPost":
                     if (orig == null || orig.Kind != "processCCAuth" || orig.Voided) refusal = "NO AUTHORIZATION FOR THIS ORDER";
@@ -52,7 +53,7 @@ namespace Gateways
                     throw new NotSupportedException(entry.Kind);
             }
             if (orig != null) { entry.OrderId = orig.OrderId; entry.Card = orig.Card; }
-            if (refusal == null) seen.Add(entry);
+            if (refusal == null) { entry.HistoryId = (++history).ToString(); seen.Add(entry); }
             Console.WriteLine("worldpay " + entry.Kind + " " + amount + " -> " + (refusal ?? "approved " + entry.OrderId + "/" + entry.HistoryId));
 
             XElement result = new XElement("multiRef", new XAttribute("id", "id0"), new XAttribute(SoapEnc + "root", 0),

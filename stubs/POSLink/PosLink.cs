@@ -165,7 +165,7 @@ namespace POSLink
                 CHECKCount = count("CHECK"), CHECKAmount = net("CHECK"), TID = "", MID = "", HostTraceNum = "", BatchNum = batchNum.ToString(),
                 AuthCode = "", HostCode = "", HostResponse = "00", ExtData = "" };
             string trans = BatchRequest.TransTypes[request.TransType - 1];
-            response.Message = trans == "BATCHCLEAR" ? "BATCH CLEARED" : "BATCH CLOSED";
+            response.Message = trans == "BATCHCLEAR" ? "BATCH CLEARED" : trans == "FORCEBATCHCLOSE" ? "BATCH FORCE CLOSED" : "BATCH CLOSED";
             batch.RemoveAll(closed.Contains);
             if (trans != "BATCHCLEAR")
                 batchNum++;

@@ -226,15 +226,12 @@ namespace PrinoLix
             switch (cardInfo.m_batchTranType.ToString())
             {
                 case "BATCHCLOSE":
+                case "FORCEBATCHCLOSE":
                     batchRequest.TransType = batchRequest.ParseTransType(cardInfo.m_batchTranType.ToString());
                     // The EDC type comes from the card's tender type, so the tender type must be
                     // set even for a batch request.
                     batchRequest.EDCType = batchRequest.ParseEDCType(cardInfo.m_tenderType.ToString());
                     batchRequest.Timestamp = cardInfo.TranDate;
-                    break;
-                // FORCEBATCHCLOSE sets nothing, so the next send reuses the batch request values
-                // from the previous call.
-                case "FORCEBATCHCLOSE":
                     break;
                 case "BATCHCLEAR":
                     batchRequest.TransType = batchRequest.ParseTransType(cardInfo.m_batchTranType.ToString());

@@ -152,9 +152,8 @@ namespace PrinoLix
                     Byte[] request = Encoding.ASCII.GetBytes(PLRequest);
 
                     stream.Write(request, 0, request.Length);
-                    // A single Read may return only part of the reply, and the count is bounded by
-                    // ReceiveBufferSize rather than by the buffer length.
-                    int nLen = stream.Read(bytes, 0, Convert.ToInt32(client.ReceiveBufferSize));
+                    // A single Read may return only part of the reply.
+                    int nLen = stream.Read(bytes, 0, bytes.Length);
 
                     client.Close();
 
