@@ -12,14 +12,14 @@ namespace DorneVan.Extensions
         }
 
         /// <summary>
-        /// "Done All" is shown when no manager exists yet, for example in the designer, and for KDS
-        /// type; every other type shows "Picked Up".
+        /// "Done All" is shown when no manager exists yet, for example in the designer, and for a
+        /// kitchen screen; every other type shows "Picked Up".
         /// </summary>
         public override object ProvideValue(IServiceProvider serviceProvider)
         {
             if (App.KDSManager == null)
                 return "Done All";
-            if (App.KDSManager.Type != KDSTypeEnum.KDS)
+            if (App.KDSManager.Type != Enum.KDSType.Kitchen)
                 return "Picked Up";
             else
                 return "Done All";

@@ -31,7 +31,7 @@ namespace DorneVan.Helpers
                 {
                     // Speech runs when the number is to be spoken or the sound type is text; the
                     // prompt holds either part or both.
-                    if (notefication._Settings.IS_ORDERNUMBER_SOUNDENABLED || notefication._Settings.SOUND_TYPE == SoundType.Text)
+                    if (notefication._Settings.IS_ORDERNUMBER_SOUNDENABLED || notefication._Settings.SOUND_TYPE == SoundType.Speach)
                     {
                         try
                         {
@@ -47,7 +47,7 @@ namespace DorneVan.Helpers
                                     builder.AppendText("Order Number: ");
                                     builder.AppendTextWithHint(notefication.Order.OrderNo.ToString(), SayAs.NumberCardinal);
                                 }
-                                if (notefication._Settings.SOUND_TYPE == SoundType.Text)
+                                if (notefication._Settings.SOUND_TYPE == SoundType.Speach)
                                 {
                                     builder.AppendText($", { notefication._Settings.SPEACH_TXT}");
                                 }

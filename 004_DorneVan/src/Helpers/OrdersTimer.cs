@@ -21,14 +21,17 @@ namespace DorneVan.Helpers
         /// Reads the database time once, then runs a one-second clock from the local time plus the
         /// difference.
         /// </summary>
-        public void Begin()
+        public void Begin() => Begin(App.KDSManager.DbDataManager.QueryDbDatetime());
+
+        /// <summary>
+        /// Kept apart from App, so that the clock runs without the WPF program, as under Mono.
+        /// </summary>
+        internal void Begin(DateTime dbTime)
         {
-            DateTime dbTime = App.KDSManager.DbDataManager.QueryDbDatetime();
             DateTime clientTime = DateTime.Now;
             CurrentTime = dbTime;
-            // Only time of day is compared, so date differences are dropped: db 10:00:05, client
-            // 09:59:50 gives an offset of +15 s.
-            DbLocalOffest = new TimeSpan(dbTime.Hour, dbTime.Minute, dbTime.Second) - new TimeSpan(clientTime.Hour, clientTime.Minute, clientTime.Second);
+            // Db 10:00:05, client 09:59:50 gives an offset of +15 s.
+            DbLocalOffest = dbTime - clientTime;
             ElapsedTimer = new Timer();
             ElapsedTimer.Interval = TimeSpan.FromSeconds(1).TotalMilliseconds;
             ElapsedTimer.Elapsed += ElapsedTimer_Tick;

@@ -11,7 +11,7 @@ namespace DorneVan.Helpers
     /// Maps each screen filter toggle to the item states it shows and whether any or all items must
     /// match.
     /// </summary>
-    public class ToggleStatusAdapter
+    public static class ToggleStatusAdapter
     {
         public static Dictionary<ToggleStatus, List<Status>> StatusMapping { get; }
 
@@ -68,7 +68,7 @@ namespace DorneVan.Helpers
         /// <summary>
         /// True when any listed state matches; sub-items are checked along with their parent items.
         /// </summary>
-        internal static bool IsToggleMatchOrderStatus(ToggleStatus currentToggle, Order order)
+        internal static bool IsToggleMatchOrderStatus(this ToggleStatus currentToggle, Order order)
         {
             var matched = false;
             foreach (var state in StatusMapping[currentToggle])

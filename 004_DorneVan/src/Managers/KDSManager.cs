@@ -11,7 +11,6 @@ using DorneVan.Properties;
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using static ZENMETOR.Validation.clsValidation;
 
 namespace DorneVan.Managers
 {
@@ -117,8 +116,8 @@ namespace DorneVan.Managers
 
         private void InitSettings()
         {
-            // A UsedFor value of 0 selects a kitchen screen; any other value selects a TV display.
-            Type = Settings.Default.UsedFor == 0 ? KDSType.KDS : KDSType.TV;
+            // A UsedFor value of 0 selects a kitchen screen; any other value selects a waiter screen.
+            Type = Settings.Default.UsedFor == 0 ? KDSType.Kitchen : KDSType.Waiter;
             // An empty guid marks a first run: a guid is created and saved, and every category is
             // enabled in the database.
             if (String.IsNullOrEmpty(Settings.Default.guid))
@@ -145,7 +144,7 @@ namespace DorneVan.Managers
             var certified = NorsaBex.Helper.ActiviationHelper.VerfiyLicense();
             // Starting requires a valid or short-on-days licence plus remaining product days; any
             // other outcome exits the process.
-            if (certified == KeyStatus.Ok || certified == KeyStatus.LessProductDays)
+            if (certified == KeyStatus.Full || certified == KeyStatus.Demo)
                 if (ActiviationHelper.IsHaveProductDaysAndDoExpire(out var r_days))
                     return true;
 

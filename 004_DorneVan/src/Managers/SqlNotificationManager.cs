@@ -1,3 +1,4 @@
+using DatabaseHelper;
 using DatabaseHelper.Helper;
 using ZENMETOR.Util;
 using DorneVan.Helpers;
@@ -22,18 +23,27 @@ namespace DorneVan.Managers
         TableChangeDetector _orderKDS_Cancel_detectorChange;
         private DateTime _lastSyncFired;
         private System.Threading.Tasks.Task _syncFiredTask;
+        private readonly Database _database;
 
         public event Action SyncEvent;
 
-        public SqlNotificationManager()
+        public SqlNotificationManager() : this(App.KDSManager.DbDataManager.GetRawDatabase())
         {
+        }
+
+        /// <summary>
+        /// Kept apart from App, so that the listening runs without the WPF program, as under Mono.
+        /// </summary>
+        internal SqlNotificationManager(Database database)
+        {
+            _database = database;
             // Service Broker is switched on and the dependency listener started before any
             // detector is created, since the detectors rely on it.
-            SqlServiceBroker.SetStatus(App.KDSManager.DbDataManager.GetRawDatabase(),true);
-            SqlServiceBroker.StartSqlDepandency(App.KDSManager.DbDataManager.GetRawDatabase().ConnectionString);
-            _orderKDS_H_detectorChange = new TableChangeDetector(App.KDSManager.DbDataManager.GetRawDatabase(), "ORDER_KDS_H");
-            _orderKDS_D_detectorChange = new TableChangeDetector(App.KDSManager.DbDataManager.GetRawDatabase(), "ORDER_KDS_D");
-            _orderKDS_Cancel_detectorChange = new TableChangeDetector(App.KDSManager.DbDataManager.GetRawDatabase(), "ORDER_KDS_CANCEL");
+            SqlServiceBroker.SetStatus(database,true);
+            SqlServiceBroker.StartSqlDepandency(database.ConnectionString);
+            _orderKDS_H_detectorChange = new TableChangeDetector(database, "ORDER_KDS_H");
+            _orderKDS_D_detectorChange = new TableChangeDetector(database, "ORDER_KDS_D");
+            _orderKDS_Cancel_detectorChange = new TableChangeDetector(database, "ORDER_KDS_CANCEL");
 
             // Every detector feeds the same debounce; a reset passes null args and is treated as a
             // change so orders reload after the notification restarts.
@@ -59,23 +69,27 @@ namespace DorneVan.Managers
             }
             catch (Exception e)
             {
-                clsUtil.writeerrlog(e.ToString());
-                MessageBox.Show(e.Message);
-                App.CloseApp();
+                Fail(e);
             }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static void Fail(Exception e)
+        {
+            clsUtil.writeerrlog(e.ToString());
+            MessageBox.Show(e.Message);
+            App.CloseApp();
         }
 
         public void StopSyncOrders()
         {
             try
             {
-                SqlServiceBroker.StopSqlDepandency(App.KDSManager.DbDataManager.GetRawDatabase().ConnectionString);
+                SqlServiceBroker.StopSqlDepandency(_database.ConnectionString);
             }
             catch (Exception e)
             {
-                clsUtil.writeerrlog(e.ToString());
-                MessageBox.Show(e.Message);
-                App.CloseApp();
+                Fail(e);
             }
         }
 

@@ -37,12 +37,12 @@ namespace DorneVan.Models
                 {
                     _itemStatus = value;
                     // Sub-items already PickedUp keep their status. Each other sub-item's setter
-                    // cascades further down its own SubItems. OnStateChanged fires for this item
-                    // once per updated sub-item.
+                    // cascades further down its own SubItems. OnStateChanged reports each updated
+                    // sub-item.
                     SubItems.Where(o => o.ItemStatus != Enum.OrderStatusEnum.PickedUp).ToList().ForEach(o =>
                     {
                         o.ItemStatus = value;
-                        OnStateChanged?.Invoke(this, value);
+                        OnStateChanged?.Invoke(o, value);
                     });
                     NotifyPropertyChanged("ItemStatus");
                 }
@@ -254,6 +254,15 @@ namespace DorneVan.Models
             ItemAdditionals.Clear();
         }
         /// <summary>
+        /// True when the item is Done, Cancelled or PickedUp, unless its status is one of those given in except.
+        /// </summary>
+        public bool IsDeadStatus(Enum.OrderStatusEnum[] except = null)
+        {
+            return (ItemStatus == Enum.OrderStatusEnum.Done || ItemStatus == Enum.OrderStatusEnum.Cancelled || ItemStatus == Enum.OrderStatusEnum.PickedUp)
+                && (except == null || !except.Contains(ItemStatus));
+        }
+
+        /// <summary>
         /// True only for a Delivery order with a positive DeliveryTime whose item is neither
         /// PickedUp nor Cancelled.
         /// </summary>
@@ -339,12 +348,19 @@ namespace DorneVan.Models
                     // Clearing HoldTime keeps later calls out of the hold branch. TimePlaced is
                     // written in the current culture and parsed back in the same culture.
                     this.HoldTime = null;
-                    App.KDSManager.DbDataManager.RemoveHoldFromItem(this);
+                    RemoveHoldFromDb();
                 }
             }
             else if (HandleDeliveryDelay(localTime)) return;
             else HandleKitchenDelay(localTime);
         }
+
+        /// <summary>
+        /// Kept out of DetermineItemStatusByTime, so that the timing compiles and runs without the WPF
+        /// program (App), as under Mono.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void RemoveHoldFromDb() => App.KDSManager.DbDataManager.RemoveHoldFromItem(this);
 
         /// <summary>
         /// An item that can still reach delivery delay is never discarded here; otherwise

@@ -104,7 +104,7 @@ namespace DorneVan.UserControls
                 FONT_SIZE = txtFontSize.Text,
                 SOUND_FILE_PATH = txtSoundFilePath.Text,
                 SPEACH_TXT = txtSpeachMessage.Text,
-                SOUND_TYPE = rdoplaySoundFile.IsChecked.GetValueOrDefault() ? DorneVan.Enum.SoundType.Sound : DorneVan.Enum.SoundType.Message,
+                SOUND_TYPE = rdoplaySoundFile.IsChecked.GetValueOrDefault() ? DorneVan.Enum.SoundType.File : DorneVan.Enum.SoundType.Speach,
                 OutputDeviceId = outputDeviceID
             };
             Models.POSNotefication pos = new Models.POSNotefication(order, type, sett);

@@ -2,10 +2,8 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using DorneVan.Model;
 using System.Speech.Synthesis;
 using System.Data.SqlClient;
-using DorneVan.Common;
 using System.Data.SqlTypes;
 using System.Security.Cryptography;
 namespace DorneVan.View

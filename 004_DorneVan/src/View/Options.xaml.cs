@@ -147,7 +147,7 @@ namespace DorneVan.View
             // The licence box is shown only when the key is not valid, and then holds the current
             // product key.
             var info = ActiviationHelper.GetInfo();
-            if (info.Type == KeyStatus.Valid)
+            if (info.Type == KeyStatus.Full)
             {
                 grdKey.Visibility = Visibility.Collapsed;
             }

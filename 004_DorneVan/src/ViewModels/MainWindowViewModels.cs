@@ -288,7 +288,7 @@ namespace DorneVan.ViewModels
                 // Filtering and paging run on the cached allOrders. Toggle and page changes pass
                 // doQuery false and reuse it without going back to the database.
                 var orders = allOrders
-                            .Where((order) => CurrentToggle != ToggleStatus.Filter && CurrentToggle.IsToggleMatchOrderStatus(order))
+                            .Where((order) => CurrentToggle == ToggleStatus.Filter || CurrentToggle.IsToggleMatchOrderStatus(order))
                             .Skip(skip)
                             .Take(take);
 
@@ -463,10 +463,10 @@ namespace DorneVan.ViewModels
             var order = arg as Order;
             // A null or non-Order argument disables the command.
             if (order == null) return false;
-            // On a restaurant screen, Done is enabled while at least one item is not in a dead
+            // On a kitchen screen, Done is enabled while at least one item is not in a dead
             // status. On any other screen type, it is enabled only once every item is in a dead
             // status.
-            if (App.KDSManager.Type == Enum.KDSType.Restaurant)
+            if (App.KDSManager.Type == Enum.KDSType.Kitchen)
             {
                 if (order.Items.All(o=>o.IsDeadStatus()))
                     return false;

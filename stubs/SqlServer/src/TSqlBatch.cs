@@ -1,5 +1,5 @@
 // Part of the SQL Server stand-in: splits a T-SQL batch into statements, turns the T-SQL forms the suite sends into
-// SQLite's (getdate, dateadd, isnull, len, top n, N'..', dbo., master..syslogins, DECLARE / SET @v / select @v = ..,
+// SQLite's (getdate, dateadd, isnull, len, top n, N'..', dbo., master..syslogins, sys.databases, db_name(), DECLARE / SET @v / select @v = ..,
 // ALTER DATABASE and SET options as no-ops), runs them on the session's SQLite connection and writes TDS tokens.
 using System;
 using System.Collections.Generic;
@@ -199,7 +199,10 @@ namespace SqlServer
 
         SqliteCommand Command(string masked, List<string> lits, Dictionary<string, object> prms)
         {
-            string t = Translate(masked);
+            string name = "'" + Database.Replace("'", "''") + "'";
+            // db_name(), and sys.databases as this database with no Service Broker (ALTER DATABASE is a no-op here).
+            string t = Regex.Replace(Translate(masked), @"\bdb_name\s*\(\s*\)|\bsys\.databases\b",
+                m => m.Value[0] == 'd' || m.Value[0] == 'D' ? name : "(SELECT " + name + " AS name, 0 AS is_broker_enabled)", I);
             var cmd = new SqliteCommand(Restore(t, lits), Cn);
             foreach (Match m in Regex.Matches(t, @"(?<![\w@])@\w+"))
             {
