@@ -11,7 +11,7 @@ namespace DorneVan
 {
     /// <summary>
     /// The order board: the toggles with their counts, a page of order cards, paging, the check search, Options and the
-    /// notification list. It opens on the screen saved in Options. The font scales are read by the order cards.
+    /// notification list. It opens on the screen saved in Options, which also sets the font scales.
     /// </summary>
     public partial class MainWindow : Window
     {

@@ -27,15 +27,11 @@ namespace Payments
                 CardType = args[3],
                 CardNumber = args[4],
                 ExpDate = args[5],
-                m_CardUse = CardUse.Manual,
+                Track2Data = Option(args, "--track2"),
+                OrigAuthID = Option(args, "--orig-auth"),
             };
-            string url = null;
-            for (int i = 6; i + 1 < args.Length; i += 2)
-            {
-                if (args[i] == "--track2") { ci.Track2Data = args[i + 1]; ci.m_CardUse = CardUse.Swipe; }
-                else if (args[i] == "--orig-auth") ci.OrigAuthID = args[i + 1];
-                else if (args[i] == "--url") url = args[i + 1];
-            }
+            ci.m_CardUse = ci.Track2Data != null ? CardUse.Swipe : CardUse.Manual;
+            string url = Option(args, "--url");
             switch (args[0].ToLower())
             {
                 case "firstdata":
@@ -55,6 +51,13 @@ namespace Payments
                     Console.Error.WriteLine("unknown processor " + args[0]);
                     return 2;
             }
+        }
+
+        /// <summary>The value after an option (--name VALUE) that follows the six arguments, or null.</summary>
+        internal static string Option(string[] args, string name)
+        {
+            int i = Array.IndexOf(args, name, 6);
+            return i >= 6 && i + 1 < args.Length ? args[i + 1] : null;
         }
 
         /// <summary>GMF credit request over Datawire, with the sample merchant of the stand-in.</summary>

@@ -9,31 +9,15 @@ namespace Payments
 {
     public static class SoapJobs
     {
-        /// <summary>Options after the six arguments: --ref (order id or token), --history, --acq (history id of the authorization), --terminal IP:PORT.</summary>
-        static Dictionary<string, string> Options(string[] args)
-        {
-            Dictionary<string, string> options = new Dictionary<string, string>();
-            for (int i = 6; i + 1 < args.Length; i += 2)
-                options[args[i]] = args[i + 1];
-            return options;
-        }
-
-        static string Get(Dictionary<string, string> options, string name)
-        {
-            string value;
-            return options.TryGetValue(name, out value) ? value : null;
-        }
-
         /// <summary>WorldPay: TRANTYPE Sale, TipAdjust (--ref ORDERID --acq HISTORYID [--history HISTORYID of the last post]), Void or Return (--ref ORDERID --history HISTORYID).</summary>
         public static int WorldPay(CardInfo ci, string[] args)
         {
-            Dictionary<string, string> options = Options(args);
             ci.ExpYear = ci.ExpDate.Length >= 6 ? ci.ExpDate.Substring(0, 4) : null;
             ci.ExpMonth = ci.ExpDate.Length >= 6 ? ci.ExpDate.Substring(4, 2) : null;
             ci.Track2Info = ci.Track2Data;
-            ci.RefNum = Get(options, "--ref");
-            ci.AcqRefData = Get(options, "--acq");
-            ci.HistoryID = Get(options, "--history") ?? ci.AcqRefData;
+            ci.RefNum = Program.Option(args, "--ref");
+            ci.AcqRefData = Program.Option(args, "--acq");
+            ci.HistoryID = Program.Option(args, "--history") ?? ci.AcqRefData;
             ci.InvoiceNum = DateTime.Now.ToString("HHmmss");
             return Print(new ProcessWorldPay().ProcessTransaction(ci));
         }
@@ -82,15 +66,14 @@ namespace Payments
         /// <summary>The sample merchant, the invoice number, the original token (--ref) and the terminal's address (--terminal IP:PORT).</summary>
         static void Merchant(CardInfo ci, string[] args)
         {
-            Dictionary<string, string> options = Options(args);
             ci.MerchantName = "Payments Example";
             ci.MerchantSiteID = "SITE0001";
             ci.MerchantNumber = "KEY00-00001";
             ci.InvoiceNum = DateTime.Now.ToString("HHmmss");
             ci.SoftwareName = "Payments";
             ci.SoftwareVersion = "1.0";
-            ci.RefNum = Get(options, "--ref");
-            string terminal = Get(options, "--terminal");
+            ci.RefNum = Program.Option(args, "--ref");
+            string terminal = Program.Option(args, "--terminal");
             if (terminal != null)
             {
                 ci.IP = terminal.Substring(0, terminal.LastIndexOf(':'));

@@ -18,11 +18,11 @@ namespace Payments
     {
         public static int Run(string processor, CardInfo ci, string[] args)
         {
-            string host = Option(args, "--host") ?? "127.0.0.1", stamp = DateTime.Now.ToString("HHmmss");
+            string host = Program.Option(args, "--host") ?? "127.0.0.1", stamp = DateTime.Now.ToString("HHmmss");
             ci.HostName = ci.IP = host;
-            ci.Port = Option(args, "--port") ?? "18082";
-            ci.Gratuity = Option(args, "--tip") ?? "0.00";
-            ci.RefNum = ci.RecordNo = Option(args, "--ref");
+            ci.Port = Program.Option(args, "--port") ?? "18082";
+            ci.Gratuity = Program.Option(args, "--tip") ?? "0.00";
+            ci.RefNum = ci.RecordNo = Program.Option(args, "--ref");
             ci.MerchantNumber = ci.TerminalID = "PAYMENTS";
             ci.OperatorID = ci.ECRRefNum = "1";
             ci.InvoiceNum = ci.SequenceNo = stamp;
@@ -124,11 +124,5 @@ namespace Payments
         static string Join(params string[] parts) { return string.Join(" ", Array.FindAll(parts, p => !string.IsNullOrEmpty(p))); }
 
         static string Field(string name, string value) { return string.IsNullOrEmpty(value) ? "" : ", " + name + " " + value; }
-
-        static string Option(string[] args, string name)
-        {
-            int i = Array.IndexOf(args, name);
-            return i >= 6 && i + 1 < args.Length ? args[i + 1] : null;
-        }
     }
 }

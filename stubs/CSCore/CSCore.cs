@@ -50,16 +50,14 @@ namespace CSCore.MediaFoundation
 
 namespace CSCore.CoreAudioAPI
 {
-    public enum DataFlow { Render, Capture, All }
+    public enum DataFlow { Render }
 
-    [Flags]
-    public enum DeviceState { Active = 1, Disabled = 2, NotPresent = 4, UnPlugged = 8, All = 15 }
+    public enum DeviceState { Active = 1 }
 
     public class MMDevice
     {
-        public string DeviceID { get; set; }
-        public string FriendlyName { get; set; }
-        public override string ToString() => FriendlyName;
+        public string DeviceID { get; }
+        public string FriendlyName { get; }
     }
 
     public class MMDeviceCollection : IEnumerable<MMDevice>, IDisposable

@@ -14,8 +14,6 @@ namespace DatabaseHelper.Helper
     {
         public class TableChangedArgs : EventArgs
         {
-            public TableChangedArgs(string tableName) { TableName = tableName; }
-            public string TableName { get; }
         }
 
         public event Action<TableChangedArgs> TableChanged;
@@ -67,7 +65,7 @@ namespace DatabaseHelper.Helper
                 else if (hash != _lastHash)
                 {
                     _lastHash = hash;
-                    TableChanged?.Invoke(new TableChangedArgs(_tableName));
+                    TableChanged?.Invoke(new TableChangedArgs());
                 }
             }
             catch (SqlException)

@@ -11,33 +11,32 @@ using Xunit;
 
 namespace Enterprise.Tests.PrinoLix
 {
-    /// <summary>Starts the gateway stand-in (stubs/Gateways, from the build output) on a free port of 127.0.0.1.</summary>
+    /// <summary>Starts the gateway stand-in (stubs/Gateways, from the build output) on free ports of 127.0.0.1, with its Precidia terminal.</summary>
     public sealed class GatewaysFixture : IDisposable
     {
         readonly Process process;
         public string DatawireUrl { get; }
+        public string PrecidiaPort { get; } = FirstDataTests.FreePort().ToString();
 
         public GatewaysFixture()
         {
             int port = FirstDataTests.FreePort();
             DatawireUrl = "http://127.0.0.1:" + port + "/datawire";
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Gateways.exe");
-            bool mono = Type.GetType("Mono.Runtime") != null;
-            process = new Process
-            {
-                StartInfo = new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + "--http " + port)
-                {
-                    UseShellExecute = false,
-                    RedirectStandardOutput = true,
-                    CreateNoWindow = true
-                }
-            };
+            process = new Process { StartInfo = Program("Gateways.exe", "--http " + port + " --precidia " + PrecidiaPort) };
             var ready = new ManualResetEventSlim();
-            process.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.StartsWith("listening")) ready.Set(); };
+            process.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.StartsWith("listening on http")) ready.Set(); };
             process.Start();
             process.BeginOutputReadLine();
             if (!ready.Wait(TimeSpan.FromSeconds(30)))
                 throw new InvalidOperationException("Gateways did not start");
+        }
+
+        /// <summary>A program of the build output, run under mono where the tests run under it, its output read by the test.</summary>
+        public static ProcessStartInfo Program(string name, string options)
+        {
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name);
+            bool mono = Type.GetType("Mono.Runtime") != null;
+            return new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + options) { UseShellExecute = false, RedirectStandardOutput = true, CreateNoWindow = true };
         }
 
         public void Dispose()

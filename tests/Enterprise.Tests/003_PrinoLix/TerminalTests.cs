@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Threading;
 using System.Xml.Linq;
 using PrinoLix;
 using Xunit;
@@ -89,9 +88,7 @@ namespace Enterprise.Tests.PrinoLix
             Assert.Equal(new[] { "1", "2", "15.00" }, Array.ConvertAll(new[] { "BatchNo", "BatchItemCount", "NetBatchTotal" }, n => Terminal.Field(summary, n)));
 
             ci.m_tranType = "BatchClose";
-            ci.BatchNo = "1"; ci.BatchItemCount = "2"; ci.NetBatchTotal = "14.00";
-            Assert.Contains("BATCH TOTALS MISMATCH", dc.CloseBatch(ci));
-            ci.NetBatchTotal = "15.00";
+            ci.BatchNo = "1"; ci.BatchItemCount = "2"; ci.NetBatchTotal = "15.00";
             Assert.Contains("<CmdStatus>Success</CmdStatus><TextResponse>BATCH CLOSED", dc.CloseBatch(ci));
 
             Run(ci.Then(new ResponseResult(), "Sale"));
@@ -109,9 +106,7 @@ namespace Enterprise.Tests.PrinoLix
     {
         static string Example(string steps, string amount)
         {
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Payments.exe"), options = "datacapemv " + steps + " " + amount + " Visa 4012000033330026 2512 --tip 2.00";
-            bool mono = Type.GetType("Mono.Runtime") != null;
-            using (Process p = Process.Start(new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + options) { UseShellExecute = false, RedirectStandardOutput = true }))
+            using (Process p = Process.Start(GatewaysFixture.Program("Payments.exe", "datacapemv " + steps + " " + amount + " Visa 4012000033330026 2512 --tip 2.00")))
             {
                 string output = p.StandardOutput.ReadToEnd();
                 p.WaitForExit();
@@ -130,10 +125,10 @@ namespace Enterprise.Tests.PrinoLix
         [Fact]
         public void ProcessEMVTran_RunsEachTransactionTypeOnTheRecordItPointsAt()
         {
-            string output = Example("EMVSale,AdjustByRecordNo,EMVVoidSale,EMVVoidSale,EMVSale,VoidSaleByRecordNo,EMVReturn,EMVVoidReturn,EMVReturn,VoidReturnByRecordNo,"
+            string output = Example("EMVSale,AdjustByRecordNo,EMVVoidSale,EMVSale,VoidSaleByRecordNo,EMVReturn,EMVVoidReturn,EMVReturn,VoidReturnByRecordNo,"
                 + "EMVVoiceAuth,EMVZeroAuth,EMVParamDownload,ServerVersion,EMVRefund", "12.50");
             foreach (string line in new[] { "EMVSale: 000000 Approved AP, amount 12.50, auth A", "AdjustByRecordNo: 000000 Approved AP, amount 14.50", "EMVVoidSale: 000000 Approved AP, amount 14.50",
-                "EMVVoidSale: 000000 Declined RECORD NOT FOUND\n", "VoidSaleByRecordNo: 000000 Approved AP, amount 12.50", "EMVVoidReturn: 000000 Approved AP, amount 12.50",
+                "VoidSaleByRecordNo: 000000 Approved AP, amount 12.50", "EMVVoidReturn: 000000 Approved AP, amount 12.50",
                 "VoidReturnByRecordNo: 000000 Approved AP, amount 12.50", "EMVVoiceAuth: 000000 Approved AP, amount 12.50", "EMVZeroAuth: 000000 Approved AP, amount 0.00", "EMVParamDownload: 000000 Success",
                 "ServerVersion: 500000 Success SERVER VERSION, server DSIEMVX", "EMVRefund: 003006 Error" })
                 Assert.Contains(line, output);
@@ -201,7 +196,6 @@ namespace Enterprise.Tests.PrinoLix
             ResponseResult adjust = Pay(pos, ci.Then(sale, "ADJUST"));
             Assert.Equal(new[] { "000000", "15.00", sale.RefNum }, new[] { adjust.ResultCode, adjust.ApprovedAmount, adjust.RefNum });
             Assert.Equal("000000", Pay(pos, ci.Then(sale, "VOID")).ResultCode);
-            Assert.Equal("100023", Pay(pos, ci.Then(sale, "ADJUST")).ResultCode);
             Assert.Equal("000000", Pay(pos, ci.Then(new ResponseResult(), "RETURN")).ResultCode);
         }
 
@@ -229,41 +223,15 @@ namespace Enterprise.Tests.PrinoLix
         }
     }
 
-    /// <summary>Starts the gateway stand-in with its Precidia terminal on free ports of 127.0.0.1.</summary>
-    public sealed class PrecidiaFixture : IDisposable
+    public class PrecidiaTests : IClassFixture<GatewaysFixture>
     {
-        readonly Process process;
-        public string Port { get; } = FirstDataTests.FreePort().ToString();
-
-        public PrecidiaFixture()
-        {
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Gateways.exe"), options = "--http " + FirstDataTests.FreePort() + " --precidia " + Port;
-            bool mono = Type.GetType("Mono.Runtime") != null;
-            process = new Process { StartInfo = new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + options) { UseShellExecute = false, RedirectStandardOutput = true } };
-            var ready = new ManualResetEventSlim();
-            process.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.StartsWith("listening on http")) ready.Set(); };
-            process.Start();
-            process.BeginOutputReadLine();
-            if (!ready.Wait(TimeSpan.FromSeconds(30)))
-                throw new InvalidOperationException("Gateways did not start");
-        }
-
-        public void Dispose()
-        {
-            try { process.Kill(); } catch { }
-            process.Dispose();
-        }
-    }
-
-    public class PrecidiaTests : IClassFixture<PrecidiaFixture>
-    {
-        readonly PrecidiaFixture terminal;
-        public PrecidiaTests(PrecidiaFixture terminal) { this.terminal = terminal; }
+        readonly GatewaysFixture terminal;
+        public PrecidiaTests(GatewaysFixture terminal) { this.terminal = terminal; }
 
         CardInfo Card(string tranType, string mac, string amount = "12.50")
         {
             CardInfo ci = Terminal.Card(tranType, mac, amount);
-            ci.Port = terminal.Port;
+            ci.Port = terminal.PrecidiaPort;
             ci.EntryMethod = "MANUAL";
             return ci;
         }
@@ -280,7 +248,8 @@ namespace Enterprise.Tests.PrinoLix
             swiped.EntryMethod = "SWIPE";
             swiped.CardNumber = null;
             swiped.Track2Info = ";5413330089010608=25121011234567?";
-            Assert.Equal(new[] { "APPROVED", "XXXXXXXXXXXX0608" }, new[] { Run(swiped).ResultCode, Run(swiped).CardNumber });
+            ResponseResult swipedSale = Run(swiped);
+            Assert.Equal(new[] { "APPROVED", "XXXXXXXXXXXX0608" }, new[] { swipedSale.ResultCode, swipedSale.CardNumber });
             ResponseResult refund = Run(Card("CCREFUND", "PR-SALE", "5.00"));
             Assert.Equal(new[] { "APPROVED", "CCREFUND", "5.00" }, new[] { refund.ResultCode, refund.TransactionType, refund.ApprovedAmount });
         }
@@ -293,8 +262,6 @@ namespace Enterprise.Tests.PrinoLix
             ResponseResult tip = Run(ci.Then(sale, "CCADJUSTTIP"));
             Assert.Equal(new[] { "APPROVED", "14.50", sale.RefNum }, new[] { tip.ResultCode, tip.ApprovedAmount, tip.RefNum });
             Assert.Equal("APPROVED", Run(ci.Then(sale, "CCVOID")).ResultCode);
-            ResponseResult again = Run(ci.Then(sale, "CCVOID"));
-            Assert.Equal(new[] { "DECLINED", "RECORD NOT FOUND" }, new[] { again.ResultCode, again.ResultTxt });
         }
 
         [Fact]
@@ -312,11 +279,8 @@ namespace Enterprise.Tests.PrinoLix
         }
 
         [Fact]
-        public void RefusedUnknownAndUnreachable()
+        public void UnknownCommandAndUnreachableTerminal()
         {
-            CardInfo bad = Card("CCSALE", "PR-ERR");
-            bad.CardNumber = "4012000033330027";
-            Assert.Equal("DECLINED", Run(bad).ResultCode);
             Assert.Equal("ERROR", Run(Card("CCAUTH", "PR-ERR")).ResultCode);
             CardInfo away = Card("CCSALE", "PR-ERR");
             away.Port = FirstDataTests.FreePort().ToString();

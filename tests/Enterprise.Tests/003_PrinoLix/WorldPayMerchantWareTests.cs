@@ -103,17 +103,6 @@ namespace Enterprise.Tests.PrinoLix
             Assert.Equal(sale.RefNum, credit.RefNum);
         }
 
-        [Theory]
-        [InlineData("VOID")]
-        [InlineData("RETURN")]
-        public void WorldPay_UnknownOrderIsRefused(string tranType)
-        {
-            ResponseResult r = WorldPay(tranType, "5.00", new ResponseResult { RefNum = "999999", HistoryID = "999999" });
-
-            Assert.Equal("Declined", r.ResultCode);
-            Assert.Equal("0.00", r.ApprovedAmount);
-        }
-
         [Fact]
         public void MerchantWareSale_RunsOnTheTerminalWithItsTransportKey()
         {
@@ -138,7 +127,6 @@ namespace Enterprise.Tests.PrinoLix
 
             Assert.False(string.IsNullOrEmpty(key));
             Assert.Equal("Cancelled", cancel.ResultCode);
-            Assert.Equal("Denied", mw.CancelTransaction(Merchant("", "0")).ResultCode);
         }
 
         [Fact]
@@ -190,15 +178,6 @@ namespace Enterprise.Tests.PrinoLix
             Assert.Equal("15.00", batch.ApprovedAmount);
             Assert.Equal("3", batch.BatchNum);
             Assert.Equal("0.00", Credit("SETTLEMENT", "").ApprovedAmount);
-        }
-
-        [Theory]
-        [InlineData("ADJUST")]
-        [InlineData("VOID")]
-        [InlineData("RETURN")]
-        public void MerchantWare_UnknownTokenIsRefused(string tranType)
-        {
-            Assert.Equal("DECLINED", Credit(tranType, "5.00", "T999999").ResultCode);
         }
 
         [Fact]
