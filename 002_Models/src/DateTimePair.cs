@@ -1,14 +1,9 @@
-using System;
-
 namespace Models
 {
     /// <summary>
-    /// A start and an end time.
+    /// A start and an end time (the date range of a dashboard period); no member of it is used here.
     /// </summary>
     public class DateTimePair
     {
-        public DateTime Start { get; set; }
-
-        public DateTime End { get; set; }
     }
 }

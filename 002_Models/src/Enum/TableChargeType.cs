@@ -5,7 +5,6 @@ namespace Models.Enum
     /// </summary>
     public enum TableChargeType
     {
-        None,
         Hourly,
         PerCompletion
     }

@@ -10,19 +10,13 @@ namespace RENRAVEL.CustomControl.Buttons
     /// DisableImage the disabled one, each stretched over the button, with the text on top in the
     /// state's colour.
     /// </summary>
-    public class PBBImgButton : Control, ILanguageChangable
+    public class PBBImgButton : PBButtonBase
     {
         private Image m_imgMouseDown = null;
         private Image m_imgDisable = null;
         private Color m_enmMouseDownForeColor = Color.White;
         private Color m_enmDisableForeColor = Color.DimGray;
         private ContentAlignment m_enmTextAlign = ContentAlignment.MiddleCenter;
-        private PBCustomControlCommon.ButtonState m_enmButtonState = PBCustomControlCommon.ButtonState.None;
-
-        [Browsable(true)]
-        [DefaultValue("")]
-        [Category("PB OPTION")]
-        public string LanguageID { get; set; } = "";
 
         [Browsable(true)]
         [DefaultValue(null)]
@@ -69,45 +63,6 @@ namespace RENRAVEL.CustomControl.Buttons
             set { m_enmTextAlign = value; Invalidate(); }
         }
 
-        /// <summary>
-        /// 눌림 상태
-        /// </summary>
-        internal bool Pressed
-        {
-            get { return (m_enmButtonState == PBCustomControlCommon.ButtonState.Pressed); }
-        }
-
-        public PBBImgButton()
-        {
-            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw
-                | ControlStyles.UserPaint | ControlStyles.SupportsTransparentBackColor, true);
-        }
-
-        private void SetButtonState(PBCustomControlCommon.ButtonState enmState)
-        {
-            m_enmButtonState = enmState;
-            Invalidate();
-        }
-
-        protected override void OnMouseDown(MouseEventArgs e)
-        {
-            if (e.Button == MouseButtons.Left)
-                SetButtonState(PBCustomControlCommon.ButtonState.Pressed);
-            base.OnMouseDown(e);
-        }
-
-        protected override void OnMouseUp(MouseEventArgs e)
-        {
-            SetButtonState(PBCustomControlCommon.ButtonState.None);
-            base.OnMouseUp(e);
-        }
-
-        protected override void OnMouseLeave(EventArgs e)
-        {
-            SetButtonState(PBCustomControlCommon.ButtonState.None);
-            base.OnMouseLeave(e);
-        }
-
         protected override void OnTextChanged(EventArgs e)
         {
             Invalidate();
@@ -134,18 +89,6 @@ namespace RENRAVEL.CustomControl.Buttons
             if (!Enabled)
                 return (DisableForeColor);
             return (Pressed ? MouseDownForeColor : ForeColor);
-        }
-
-        /// <summary>
-        /// The state image in OnPaint takes the place of BackgroundImage, so only what lies behind
-        /// the button and BackColor are painted here.
-        /// </summary>
-        protected override void OnPaintBackground(PaintEventArgs e)
-        {
-            if (BackColor.A < 255)
-                PBCustomControlCommon.DrawParentBackground(this, e.Graphics, InvokePaintBackground);
-            using (SolidBrush brush = new SolidBrush(BackColor))
-                e.Graphics.FillRectangle(brush, ClientRectangle);
         }
 
         protected override void OnPaint(PaintEventArgs e)

@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
@@ -8,7 +7,7 @@ namespace RENRAVEL.CustomControl.Panels
     /// <summary>
     /// 코너별 라운드 패널: like PBRoundPanel, with one radius per corner.
     /// </summary>
-    public class PBRoundControlPanel : Panel
+    public class PBRoundControlPanel : PBRoundPanelBase
     {
         private int m_intLeftTopRadius = 8;
         private int m_intRightTopRadius = 8;
@@ -51,28 +50,10 @@ namespace RENRAVEL.CustomControl.Panels
             set { m_intLeftBottomRadius = value; Invalidate(); }
         }
 
-        public PBRoundControlPanel()
-        {
-            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw
-                | ControlStyles.UserPaint | ControlStyles.SupportsTransparentBackColor, true);
-        }
-
-        protected override void OnPaintBackground(PaintEventArgs e)
-        {
-            PBCustomControlCommon.DrawParentBackground(this, e.Graphics, InvokePaintBackground);
-        }
-
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            e.Graphics.SmoothingMode = SmoothingMode.HighQuality;
-            DrawBase(e.Graphics);
-            base.OnPaint(e);
-        }
-
         /// <summary>
         /// 배경 그리기: fills the rounded path with BackColor
         /// </summary>
-        protected virtual void DrawBase(Graphics g)
+        protected override void DrawBase(Graphics g)
         {
             Rectangle rectBorder = ClientRectangle;
             rectBorder.Width -= 1;

@@ -1,15 +1,13 @@
 using System.ComponentModel;
-using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
 namespace RENRAVEL.CustomControl.Panels
 {
     /// <summary>
-    /// 라운드 패널: OnPaint hands the drawing to DrawBase, and the corners outside the rounded
-    /// path show the parent rather than BackColor.
+    /// 라운드 패널: one Radius for all four corners.
     /// </summary>
-    public class PBRoundPanel : Panel
+    public class PBRoundPanel : PBRoundPanelBase
     {
         private int m_intRadius = 8;
 
@@ -29,28 +27,10 @@ namespace RENRAVEL.CustomControl.Panels
             }
         }
 
-        public PBRoundPanel()
-        {
-            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw
-                | ControlStyles.UserPaint | ControlStyles.SupportsTransparentBackColor, true);
-        }
-
-        protected override void OnPaintBackground(PaintEventArgs e)
-        {
-            PBCustomControlCommon.DrawParentBackground(this, e.Graphics, InvokePaintBackground);
-        }
-
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            e.Graphics.SmoothingMode = SmoothingMode.HighQuality;
-            DrawBase(e.Graphics);
-            base.OnPaint(e);
-        }
-
         /// <summary>
         /// 배경 그리기: fills the rounded path with BackColor
         /// </summary>
-        protected virtual void DrawBase(Graphics g)
+        protected override void DrawBase(Graphics g)
         {
             Rectangle rectBorder = ClientRectangle;
             rectBorder.Width -= 1;

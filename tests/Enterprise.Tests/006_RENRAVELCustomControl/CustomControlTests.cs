@@ -66,6 +66,32 @@ namespace Enterprise.Tests.RENRAVELCustomControl
         }
 
         [Fact]
+        public void LinePanelDrawsItsOutlineOverTheFill_AndATransparentBaseColorLeavesItUnfilled()
+        {
+            var panel = new PBLinePanel { Size = new Size(100, 50), LineWidth = 4F, LineColor = Color.Red, BaseColor = Color.Navy };
+            int raised = 0;
+            panel.BaseColorChanged += (s, e) => raised++;
+            Assert.Equal(Color.Red.ToArgb(), At(panel, 50, 1));
+            Assert.Equal(Color.Navy.ToArgb(), At(panel, 50, 25));
+
+            panel.BaseColor = Color.Transparent;
+            Assert.Equal(1, raised);
+            Assert.Equal(Color.Red.ToArgb(), At(panel, 50, 1));
+            Assert.False(Shows(panel, Color.Navy));
+        }
+
+        [Fact]
+        public void ShadowPanelShowsItsShadowRightOfAndBelowTheStrokedBody()
+        {
+            var panel = new PBSLinePanel { Size = new Size(100, 50), ShadowColor = Color.Black, BaseColor = Color.White,
+                                           StrokeColor = Color.Blue };
+            Assert.Equal(Color.Blue.ToArgb(), At(panel, 50, 0));
+            Assert.Equal(Color.White.ToArgb(), At(panel, 50, 25));
+            Assert.Equal(Color.Black.ToArgb(), At(panel, 97, 25));
+            Assert.Equal(Color.Black.ToArgb(), At(panel, 50, 47));
+        }
+
+        [Fact]
         public void ImageButtonShowsThePressedAndDisabledImageAndColour()
         {
             var button = new PBBImgButton { Size = new Size(120, 50), BackgroundImage = Solid(Color.Gray, 120, 50), MouseDownImage = Solid(Color.Blue, 120, 50),
