@@ -266,10 +266,9 @@ namespace ZENMETOR.Util
                     //Split into the various fields.
                     string[] fields = null;
 
-                    // This reads the backing field rather than Track2FS, so the default "=" is not
-                    // used. Without a configured separator, the whole body becomes the PAN.
-                    if (!string.IsNullOrEmpty(_track2FS))
-                        fields = sData.Split(_track2FS[0]);
+                    // Track2FS falls back to "=" when no separator is configured.
+                    if (!string.IsNullOrEmpty(Track2FS))
+                        fields = sData.Split(Track2FS[0]);
 
                     if (fields != null)
                     {
@@ -339,9 +338,8 @@ namespace ZENMETOR.Util
             int iRet = 0;
             iRet += ParseTrack1(input);
             iRet += ParseTrack2(input);
-            // This sums ParseTrack1 and ParseTrack2 twice, so the most it can return is 5. The
-            // negated branch below is never reached.
-            iRet += ParseTrack2(input);
+            // Each track adds its own code, so all three give 6.
+            iRet += ParseTrack3(input);
 
 
             if (iRet> 6 )

@@ -36,7 +36,7 @@ namespace ZENMETOR.Util
         }
         /// <summary>DB Connection정보</summary> 
         private string m_strConnectionString = string.Empty;
-        private static string KeyPassword = "KEY_PASSWORD_PLACEHOLDER";
+        private static string KeyPassword = "<KEY_PASSWORD>";
         /// <summary>
         /// The instance suffix is read once per process. An empty INSTANCE entry leaves the server
         /// name as is; otherwise "\name" is appended to every server address given to
@@ -72,8 +72,8 @@ namespace ZENMETOR.Util
         }
 
         #endregion
-        //conn 속도 향상 시키기 위한 새로 만든 문자열
-        private string connString = clsDBProcess.strcon;
+        // The connection of this instance, as its constructor or ChangeDB set it.
+        private string connString => m_strConnectionString;
         object dbMonitorObject = new object();
         #region Constructor
         /// <summary>

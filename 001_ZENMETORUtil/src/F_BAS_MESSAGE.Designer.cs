@@ -50,6 +50,7 @@ namespace ZENMETOR.Util
             this.lbMsg = new System.Windows.Forms.Label();
             this.btnClose = new RENRAVEL.CustomControl.Buttons.PBIconButton();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.picTitle = new System.Windows.Forms.PictureBox();
             this.pnlCenter.SuspendLayout();
             this.posPanel4.SuspendLayout();
             this.pnlCenterTop.SuspendLayout();
@@ -282,6 +283,15 @@ namespace ZENMETOR.Util
             this.pictureBox1.TabIndex = 118;
             this.pictureBox1.TabStop = false;
             // 
+            // picTitle: the strip right of the dot, where picTitle_Paint draws the title
+            // 
+            this.picTitle.BackColor = System.Drawing.Color.Transparent;
+            this.picTitle.Location = new System.Drawing.Point(44, 2);
+            this.picTitle.Name = "picTitle";
+            this.picTitle.Size = new System.Drawing.Size(626, 40);
+            this.picTitle.TabStop = false;
+            this.picTitle.Paint += new System.Windows.Forms.PaintEventHandler(this.picTitle_Paint);
+            // 
             // F_BAS_MESSAGE
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
@@ -292,6 +302,7 @@ namespace ZENMETOR.Util
             this.ControlBox = false;
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.picTitle);
             this.Controls.Add(this.pnlCenter);
             this.DoubleBuffered = true;
             this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -337,6 +348,7 @@ namespace ZENMETOR.Util
         private POSPanel posPanel2;
         private POSPanel posPanel1;
         private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.PictureBox picTitle;
         private System.Windows.Forms.Label label1;
         private RENRAVEL.CustomControl.Buttons.PBIconButton btnClose;
         private System.Windows.Forms.Label label2;

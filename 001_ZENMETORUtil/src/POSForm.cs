@@ -315,6 +315,7 @@ namespace ZENMETOR.Util
             this.KeyPreview = true;
             this.Name = "POSForm";
             this.Load += new System.EventHandler(this.POSForm_Load);
+            this.Shown += new System.EventHandler(this.POSForm_Shown);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Form_KeyDown);
             this.ResumeLayout(false);
 

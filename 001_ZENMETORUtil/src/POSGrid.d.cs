@@ -412,7 +412,7 @@ namespace ZENMETOR.Util
                         this.Cols[icol].DataType = typeof(System.Double);
                         break;
                     case "PRICE":
-                    case "°¡°Ý":
+                    case "가격":
                     case "SPRICE":
                         clsConfig.getformat("102", ref format);
                         this.Cols[icol].Format = format;
@@ -508,15 +508,13 @@ namespace ZENMETOR.Util
 
             this.Redraw = false;
 
-            System.String[] tempStr = new System.String[dt.Columns.Count];
-            tempStr[0] = "111";
             System.Int32 j = 0;
 
 
             // One grid row is added for each row the query returned.
             while (j < dt.Rows.Count)
             {
-                System.Object[] obj = tempStr;
+                System.Object[] obj = dt.Rows[j].ItemArray;
                 this.AddItem(obj);
                 if (ChangedRowCount != null) this.OnChangedRowCount(this, this.Rows.Count);
 

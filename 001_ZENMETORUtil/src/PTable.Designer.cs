@@ -708,7 +708,7 @@ namespace ZENMETOR.Util
             }
             else
             {
-                if (this.filterTableInfo == null)
+                if (this.filterTableInfo == null || this.tabInfo == null)
                     return false;
 
                 int minGuast = 0;

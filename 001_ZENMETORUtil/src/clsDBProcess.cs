@@ -14,7 +14,7 @@ namespace ZENMETOR.Util
     {
         public static bool IsInitallized { get; private set; } = false;
         private static string strdbserver = "";
-        private static string strInstance = clsUtil.readini("DB", "INSTANCE") == string.Empty ? string.Empty : @"\" + clsUtil.readini("DB", "INSTANCE");
+        private static string strInstance => clsUtil.readini("DB", "INSTANCE") == string.Empty ? string.Empty : @"\" + clsUtil.readini("DB", "INSTANCE");
         internal static string strcon = "";
         private static System.Threading.SemaphoreSlim semaphoreSlim = new SemaphoreSlim(1, 1);
         private static string KeyPassword = "<KEY_PASSWORD>";
@@ -50,33 +50,34 @@ namespace ZENMETOR.Util
             return dbinfo.ConnectionString;
         }
 
+        /// <summary>
+        /// Builds the connection from the ini and dat files on every call, so a changed server or database takes effect.
+        /// </summary>
         public static void init(int timeout=30)
         {
-            if (!IsInitallized)
+            strdbserver = clsUtil.readini("DB", "DBIP") + strInstance;
+            useEncryption = clsUtil.readini("DB", "UseEnc") == "1";
+
+            string _username = EncryptDecrypt.DecryptString(clsUtil.readini(clsUtil.DatPath(), "POPs", "loginid"), KeyPassword);
+            string _password = EncryptDecrypt.DecryptString(clsUtil.readini(clsUtil.DatPath(), "POPs", "loginpassword"), KeyPassword);
+
+            if (!useEncryption)
             {
-                strdbserver = clsUtil.readini("DB", "DBIP") + strInstance;
-                useEncryption = clsUtil.readini("DB", "UseEnc") == "1";
+                SetConnectionString(strdbserver, dbname, _username,_password, timeout);
+            }
+            else
+            {
+                // The database chosen in this process (SetTo..DB, ChangeDB) stands; the ini gives the first one.
+                if (currentDBSetup == string.Empty) currentDBSetup = clsUtil.readini("DB", "CurrentDB");
+                if (currentDBSetup.Trim() == string.Empty)
+                    SetToLiveDB();
 
-                string _username = EncryptDecrypt.DecryptString(clsUtil.readini(clsUtil.DatPath(), "POPs", "loginid"), KeyPassword);
-                string _password = EncryptDecrypt.DecryptString(clsUtil.readini(clsUtil.DatPath(), "POPs", "loginpassword"), KeyPassword);
+                strcon = getConnectionString(currentDBSetup);  
 
-                if (!useEncryption)
-                {
-                    SetConnectionString(strdbserver, dbname, _username,_password, timeout);
-                }
-                else
-                {
-                    currentDBSetup = clsUtil.readini("DB", "CurrentDB");
-                    if (currentDBSetup.Trim() == string.Empty)
-                        SetToLiveDB();
-
-                    strcon = getConnectionString(currentDBSetup);  
-
-                    clsUtil.writeini("DB", "CurrentDB", currentDBSetup);
-                }         
-                
-                IsInitallized = true;
-            }  
+                clsUtil.writeini("DB", "CurrentDB", currentDBSetup);
+            }         
+            
+            IsInitallized = true;
         }
 
         public static void init(string _strdbserver, string _dbname, string _userid, string _userpwd)
@@ -117,8 +118,8 @@ namespace ZENMETOR.Util
                 }
                 finally
                 {
-                    if (cn.State == ConnectionState.Open) cn.Close();
-                    cn.Dispose();
+                    if (cn?.State == ConnectionState.Open) cn.Close();
+                    cn?.Dispose();
                 }
             }
             finally
@@ -275,10 +276,10 @@ namespace ZENMETOR.Util
                     da = new
                         SqlDataAdapter("select * from " + table, cn);
                     cb = new SqlCommandBuilder(da);
+                    cb.ConflictOption = ConflictOption.OverwriteChanges;
                     da.InsertCommand = cb.GetInsertCommand();
                     da.UpdateCommand = cb.GetUpdateCommand();
                     da.DeleteCommand = cb.GetDeleteCommand();
-                    cb.ConflictOption = ConflictOption.OverwriteChanges;
                     Monitor.Enter(cn);
                     da.Update(dt);
                     return 0;
@@ -722,11 +723,11 @@ namespace ZENMETOR.Util
             try
             {
 
-                if (_dbname.ToUpper().Trim() == dbname)
+                if (_dbname.ToUpper().Trim() == dbname.ToUpper())
                 {
                     currentDBSetup = IniDatabaseInfoProvider.DBKeyCode;
                 }
-                else if (_dbname.ToUpper().Trim() == dbname + "_TRAINING")
+                else if (_dbname.ToUpper().Trim() == (dbname + "_TRAINING").ToUpper())
                 {
                     currentDBSetup = IniDatabaseInfoProvider.TrainingDBKeyCode;
                 }
@@ -744,7 +745,7 @@ namespace ZENMETOR.Util
                 string _userpwd = EncryptDecrypt.DecryptString(clsUtil.readini(clsUtil.DatPath(), "POPs", "userpassword"), KeyPassword);
 
                 string dbquery = "Select name From master..syslogins Where dbname = @dbname and name = @name";
-                string dbconn = "Server=localhost;Database=" + _dbnames + ";User Id=" + _useridss + ";Password=" + _userpwd;
+                string dbconn = "Server=" + strdbserver + ";Database=" + _dbnames + ";User Id=" + _useridss + ";Password=" + _userpwd;
                 DataTable dtZenmetor = new DataTable();
                 SqlDataAdapter adt = new SqlDataAdapter(dbquery, dbconn);
                 adt.SelectCommand.Parameters.AddWithValue("@dbname", _dbnames);
@@ -771,11 +772,11 @@ namespace ZENMETOR.Util
             dbname = EncryptDecrypt.DecryptString(clsUtil.readini(clsUtil.DatPath(), "POPs", "Database"), KeyPassword);
             try
             {
-                if (_dbname1.ToUpper().Trim() == dbname)
+                if (_dbname1.ToUpper().Trim() == dbname.ToUpper())
                 {
                     currentDBSetup = IniDatabaseInfoProvider.DBKeyCode;
                 }
-                else if (_dbname1.ToUpper().Trim() == dbname + "_TRAINING")
+                else if (_dbname1.ToUpper().Trim() == (dbname + "_TRAINING").ToUpper())
                 {
                     currentDBSetup = IniDatabaseInfoProvider.TrainingDBKeyCode;
                 }
@@ -793,7 +794,7 @@ namespace ZENMETOR.Util
                 string _userpwd = EncryptDecrypt.DecryptString(clsUtil.readini(clsUtil.DatPath(), "POPs", "userpassword"), KeyPassword);
 
                 string dbquery = "Select name From master..syslogins Where dbname = @dbname and name = @name";
-                string dbconn = "Server=localhost;Database=" + _dbnames + ";User Id=" + _useridss + ";Password=" + _userpwd;
+                string dbconn = "Server=" + strdbserver + ";Database=" + _dbnames + ";User Id=" + _useridss + ";Password=" + _userpwd;
                 DataTable dtZenmetor = new DataTable();
                 SqlDataAdapter adt = new SqlDataAdapter(dbquery, dbconn);
                 adt.SelectCommand.Parameters.AddWithValue("@dbname", _dbnames);
@@ -919,8 +920,8 @@ namespace ZENMETOR.Util
 
 
                     result.dtResult = new DataTable();
+                    cmd.StatementCompleted += (s, e) => result.RowsEffected += e.RecordCount;
                     da.Fill(result.dtResult);
-                    result.RowsEffected = da.UpdateBatchSize;
 
                     trn.Commit();
 
@@ -929,7 +930,7 @@ namespace ZENMETOR.Util
             }
             catch (Exception e)
             {
-                if (trn != null)
+                if (trn?.Connection != null)   // closing the connection has already rolled it back
                     trn.Rollback();
                 result.Error = e.Message.ToString();
             }
@@ -1080,7 +1081,7 @@ namespace ZENMETOR.Util
             }
             catch (SqlException e)
             {
-                if (trn != null)
+                if (trn?.Connection != null)   // closing the connection has already rolled it back
                     trn.Rollback();
 
                 clsUtil.writeerrlog("[DB]\t" + e.Message);
@@ -1133,7 +1134,7 @@ namespace ZENMETOR.Util
             }
             catch (SqlException e)
             {
-                if (trn != null)
+                if (trn?.Connection != null)   // closing the connection has already rolled it back
                     trn.Rollback();
 
                 clsUtil.writeerrlog("[DB]\t" + e.Message);

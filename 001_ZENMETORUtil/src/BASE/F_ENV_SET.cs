@@ -52,12 +52,14 @@ namespace ZENMETOR.Util.BASE
             // which of the two is visible.
             cmbDBServer.Visible = false;
             txtDBServer.Focus();
-            // cmbLang shows the codes (see ComboLoad), so setting Text to the stored code selects
-            // its row. With no stored value, ENG is used.
-            cmbLang.Text = clsUtil.readini("LOCALE", "LANG") != "" ? clsUtil.readini("LOCALE", "LANG") : "ENG";
+            // cmbLang shows the native names and holds the codes as values (see ComboLoad), so the
+            // stored code selects its row through SelectedValue. With no stored value, ENG is used.
+            cmbLang.SelectedValue = clsUtil.readini("LOCALE", "LANG") != "" ? clsUtil.readini("LOCALE", "LANG") : "ENG";
             txtDBServer.Text = clsUtil.readini("DB", "DBIP") != "" ? clsUtil.readini("DB", "DBIP") : "localhost\\POPS";
             // This starts with only the localhost row. The network is searched on the first click.
             serverComboBox(false);
+            // Likewise "Default Instance" (empty), which OK writes unless another instance is picked.
+            instanceComboBox(false);
         }
 
         private void pbbImgButton_MouseUp(object sender, MouseEventArgs e)
@@ -98,8 +100,7 @@ namespace ZENMETOR.Util.BASE
             clsUtil.writeini("LOCALE", "LANG", SQLSTR.ToUpper());
             clsUtil.writeini("DB", "DBIP", txtDBServer.Text.Trim());
             clsUtil.writeini("UPDATE", "UPDATE SERVER", @"update.vendor.example|1|100");
-            // INSTANCE is only written when an instance row is selected. Otherwise the value
-            // already in the file is kept.
+            // INSTANCE is the selected instance row: "Default Instance" (empty) unless another was picked.
             if (cmbDBInstance.SelectedIndex > -1)
                 clsUtil.writeini("DB", "INSTANCE", cmbDBInstance.SelectedValue.ToString() == "Default Instance" ? "" : cmbDBInstance.SelectedValue.ToString());
 

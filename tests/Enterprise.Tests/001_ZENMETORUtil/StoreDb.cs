@@ -22,9 +22,16 @@ namespace Enterprise.Tests.ZENMETORUtil
 
         public StoreDb()
         {
+            Reset();
+        }
+
+        /// <summary>Writes both files afresh and points clsDBProcess back at the live database.</summary>
+        public void Reset()
+        {
             File.WriteAllText(Path.Combine(Dir, "POS.ini"), "[LOCALE]\r\nLANG=ENG\r\n[DB]\r\nDBIP=" + Sql.DataSource + "\r\nINSTANCE=\r\n");
             File.WriteAllText(Path.Combine(Dir, "POPs.dat"), "[POPs]\r\nDatabase=" + DatabaseCipher +
                 "\r\nloginid=jamYcw+6fIxea7w2oJZ2J7ZuMx/E+nZ9cbM/WcVYreo=\r\nloginpassword=jg2I77ppJM8mb3jHvYWg8vrgK617RLF5JJ6ZtQDqUDY=\r\n");
+            ZENMETOR.Util.clsDBProcess.ChangeDB();
         }
 
         public void Dispose() => Sql.Dispose();
