@@ -1,13 +1,8 @@
 -- The store database (SQL Server, T-SQL): the tables that the suite's SQL names, with the columns it uses.
 -- The SQL Server stand-in (stubs/SqlServer) loads this file, then seed.sql, into each database it creates.
 
--- Code tables: headers and codes; a code such as CP100 is BASH_CODE 'CP' + BASD_CODE '100'.
+-- The code table: a code such as CP100 is BASH_CODE 'CP' + BASD_CODE '100'.
 -- Messages are BASH_CODE 'MSG' with the text of each language in FILED1..FILED12 (clsConfig).
-CREATE TABLE BAS_H (
-    BASH_CODE nvarchar(10) NOT NULL PRIMARY KEY,
-    BASH_NAME nvarchar(100) NOT NULL DEFAULT ''
-);
-
 CREATE TABLE BAS_D (
     BASH_CODE nvarchar(10) NOT NULL,
     BASD_CODE nvarchar(20) NOT NULL,
@@ -93,7 +88,6 @@ CREATE TABLE TABLE_INFO (
 -- The owner's password opens the display's Options.
 CREATE TABLE EMPLOYEE (
     EMP_NO nvarchar(10) NOT NULL PRIMARY KEY,
-    EMP_NAME nvarchar(50) NOT NULL DEFAULT '',
     PASSWORD nvarchar(20) NOT NULL DEFAULT '',
     IS_OWNER bit NOT NULL DEFAULT 0
 );

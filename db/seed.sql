@@ -1,8 +1,4 @@
 -- Seed rows of the store database (T-SQL): the codes and settings that the suite reads at start.
-INSERT INTO BAS_H (BASH_CODE, BASH_NAME) VALUES
-    ('CF', 'Store configuration'), ('SR', 'Store'), ('CP', 'Card companies'), ('FM', 'Number formats'),
-    ('CO', 'Grid colours'), ('MSG', 'Messages');
-
 INSERT INTO BAS_D (BASH_CODE, BASD_CODE, BASD_NAME, FILED1, FILED15) VALUES
     ('CF', '100', 'Store', 'Store', ''),
     ('CF', '110', 'Reservation hold (minutes)', '', '30'),
@@ -58,7 +54,7 @@ INSERT INTO BAS_D (BASH_CODE, BASD_CODE, BASD_NAME, FILED1) VALUES
 -- 004_DorneVan (kitchen display): categories, tables, the owner, the POS version and two checks on the board.
 INSERT INTO ITEM_GROUP (GROUP_CODE, GROUP_NAME) VALUES ('10', 'Grill'), ('20', 'Fryer'), ('30', 'Drinks');
 INSERT INTO TABLE_INFO (TABLE_CODE, TABLE_NAME) VALUES ('T01', 'Table 1'), ('T02', 'Table 2'), ('P01', 'Patio 1');
-INSERT INTO EMPLOYEE (EMP_NO, EMP_NAME, PASSWORD, IS_OWNER) VALUES ('1', 'Owner', '1234', 1), ('2', 'Cashier', '1111', 0);
+INSERT INTO EMPLOYEE (EMP_NO, PASSWORD, IS_OWNER) VALUES ('1', '1234', 1), ('2', '1111', 0);
 INSERT INTO POS_VERSION (POS_ID, VERSION) VALUES ('01', 712500);
 INSERT INTO ORDER_KDS_H (SALE_DATE, CHECK_NO, BUSINESS_TYPE, TABLE_CODE, ORDER_TIME) VALUES
     ('20260105', '1001', 'E', NULL, '2026-01-05 12:00:00'),

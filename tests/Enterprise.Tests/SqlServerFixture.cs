@@ -13,10 +13,10 @@ namespace Enterprise.Tests
     {
         readonly Process process;
         readonly string dataDir = Path.Combine(Path.GetTempPath(), "sqlserver-stub-" + Guid.NewGuid().ToString("N"));
-        public int Port { get; private set; }
+        int port;
 
         /// <summary>"127.0.0.1,PORT": the ini's [DB] DBIP, or a connection string's Data Source.</summary>
-        public string DataSource => "127.0.0.1," + Port;
+        public string DataSource => "127.0.0.1," + port;
 
         public SqlServerFixture()
         {
@@ -35,7 +35,7 @@ namespace Enterprise.Tests
             process.OutputDataReceived += (s, e) =>
             {
                 if (e.Data == null || !e.Data.StartsWith("listening on 127.0.0.1:")) return;
-                Port = int.Parse(e.Data.Substring(e.Data.LastIndexOf(':') + 1));
+                port = int.Parse(e.Data.Substring(e.Data.LastIndexOf(':') + 1));
                 ready.Set();
             };
             process.Start();

@@ -58,8 +58,6 @@ namespace ZENMETOR.Util.BASE
             txtDBServer.Text = clsUtil.readini("DB", "DBIP") != "" ? clsUtil.readini("DB", "DBIP") : "localhost\\POPS";
             // This starts with only the localhost row. The network is searched on the first click.
             serverComboBox(false);
-            // Likewise "Default Instance" (empty), which OK writes unless another instance is picked.
-            instanceComboBox(false);
         }
 
         private void pbbImgButton_MouseUp(object sender, MouseEventArgs e)
@@ -100,7 +98,8 @@ namespace ZENMETOR.Util.BASE
             clsUtil.writeini("LOCALE", "LANG", SQLSTR.ToUpper());
             clsUtil.writeini("DB", "DBIP", txtDBServer.Text.Trim());
             clsUtil.writeini("UPDATE", "UPDATE SERVER", @"update.vendor.example|1|100");
-            // INSTANCE is the selected instance row: "Default Instance" (empty) unless another was picked.
+            // INSTANCE is only written when an instance row is selected. Otherwise the value
+            // already in the file is kept.
             if (cmbDBInstance.SelectedIndex > -1)
                 clsUtil.writeini("DB", "INSTANCE", cmbDBInstance.SelectedValue.ToString() == "Default Instance" ? "" : cmbDBInstance.SelectedValue.ToString());
 

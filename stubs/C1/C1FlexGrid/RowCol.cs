@@ -3,7 +3,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Data;
 
 namespace C1.Win.C1FlexGrid
 {
@@ -85,7 +84,7 @@ namespace C1.Win.C1FlexGrid
         public int IndexOf(string name) => Items.FindIndex(c => string.Equals(c.Name, name, StringComparison.OrdinalIgnoreCase));
     }
 
-    /// <summary>A grid row: its cell values and cell styles by column index, and the data row it shows when the grid is bound.</summary>
+    /// <summary>A grid row: its cell values and cell styles by column index.</summary>
     public class Row
     {
         private readonly RowCollection rows;
@@ -94,7 +93,6 @@ namespace C1.Win.C1FlexGrid
         private bool visible = true;
         private int height = -1;
         private Node node;
-        internal DataRow DataItem;
 
         internal Row(RowCollection rows, int index) { this.rows = rows; Index = index; }
 

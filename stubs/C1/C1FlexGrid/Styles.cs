@@ -50,8 +50,6 @@ namespace C1.Win.C1FlexGrid
             foreach (string name in Enum.GetNames(typeof(CellStyleEnum))) Add(name);
         }
 
-        internal IEnumerable<CellStyle> All => items;
-
         public CellStyle Normal => this["Normal"];
         public CellStyle Fixed => this["Fixed"];
         public CellStyle Frozen => this["Frozen"];

@@ -1,14 +1,12 @@
 // Stand-in for Microsoft SQL Server: listens on 127.0.0.1, speaks the part of TDS that System.Data.SqlClient uses,
 // and runs the suite's T-SQL on SQLite (Mono.Data.Sqlite), one data file per database.
-// Usage: mono SqlServer.exe <port, 0 = any free one> [dataDir] [dbDir with schema*.sql and seed*.sql]
+// Usage: mono SqlServer.exe <port, 0 = any free one> [dataDir]; a new database is loaded from the repository's db/schema.sql and db/seed.sql.
 // It prints "listening on 127.0.0.1:<port>" once it accepts connections.
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Text.RegularExpressions;
 using System.Threading;
 using Mono.Data.Sqlite;
 
@@ -23,10 +21,10 @@ namespace SqlServer
 
         static int Main(string[] args)
         {
-            if (args.Length < 1) { Console.Error.WriteLine("usage: SqlServer.exe <port> [dataDir] [dbDir]"); return 2; }
+            if (args.Length < 1) { Console.Error.WriteLine("usage: SqlServer.exe <port> [dataDir]"); return 2; }
             string exeDir = AppDomain.CurrentDomain.BaseDirectory;
             dataDir = Path.GetFullPath(args.Length > 1 ? args[1] : Path.Combine(exeDir, "data"));
-            dbDir = args.Length > 2 ? args[2] : FindDbDir(exeDir);
+            dbDir = FindDbDir(exeDir);
             Directory.CreateDirectory(dataDir);
             var listener = new TcpListener(IPAddress.Loopback, int.Parse(args[0]));
             listener.Start();
@@ -47,7 +45,7 @@ namespace SqlServer
             return null;
         }
 
-        // Opens the data file of a database; a database asked for the first time is created from db/schema*.sql and db/seed*.sql.
+        // Opens the data file of a database; a database asked for the first time is created from db/schema.sql and db/seed.sql.
         internal static SqliteConnection OpenDatabase(string name)
         {
             lock (dbLock)
@@ -57,25 +55,19 @@ namespace SqlServer
                 var cn = new SqliteConnection("Data Source=" + path + ";Version=3;Journal Mode=WAL");
                 cn.Open();
                 Exec(cn, "PRAGMA busy_timeout=30000");
-                if (isNew)
+                if (isNew && dbDir != null)
                 {
-                    if (dbDir != null)
+                    var batch = new TSqlBatch(cn, name);
+                    try
                     {
-                        var batch = new TSqlBatch(cn, name);
-                        var files = Directory.GetFiles(dbDir, "schema*.sql").OrderBy(f => f)
-                            .Concat(Directory.GetFiles(dbDir, "seed*.sql").OrderBy(f => f));
-                        try
-                        {
-                            foreach (string f in files)
-                                batch.Run(Regex.Replace(File.ReadAllText(f), @"^\s*GO\s*$", ";", RegexOptions.Multiline | RegexOptions.IgnoreCase), null, null);
-                        }
-                        catch (Exception e)
-                        {
-                            Console.Error.WriteLine("loading " + dbDir + " into " + name + ": " + e.Message);
-                            cn.Dispose();
-                            File.Delete(path);
-                            throw new SqlError(4060, "Cannot open database \"" + name + "\": its schema did not load (" + e.Message + ").");
-                        }
+                        foreach (string f in new[] { "schema.sql", "seed.sql" }) batch.Run(File.ReadAllText(Path.Combine(dbDir, f)), null, null);
+                    }
+                    catch (Exception e)
+                    {
+                        Console.Error.WriteLine("loading " + dbDir + " into " + name + ": " + e.Message);
+                        cn.Dispose();
+                        File.Delete(path);
+                        throw new SqlError(4060, "Cannot open database \"" + name + "\": its schema did not load (" + e.Message + ").");
                     }
                 }
                 return cn;

@@ -1,6 +1,6 @@
 // Part of the SQL Server stand-in: splits a T-SQL batch into statements, turns the T-SQL forms the suite sends into
-// SQLite's (getdate, dateadd, isnull, len, top n, N'..', dbo., master..syslogins, sys.databases, db_name(), DECLARE / SET @v / select @v = ..,
-// ALTER DATABASE and SET options as no-ops), runs them on the session's SQLite connection and writes TDS tokens.
+// SQLite's (getdate, dateadd in minutes, isnull, len, top n, (max), N'..', master..syslogins, sys.databases, db_name(), DECLARE @v and
+// select @v = .., ALTER DATABASE and SET options as no-ops), runs them on the session's SQLite connection and writes TDS tokens.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -19,18 +19,16 @@ namespace SqlServer
     class TSqlBatch
     {
         const RegexOptions I = RegexOptions.IgnoreCase | RegexOptions.Singleline;
-        static readonly HashSet<string> starters = new HashSet<string> {
-            "SELECT", "INSERT", "UPDATE", "DELETE", "DECLARE", "SET", "USE", "ALTER", "CREATE", "DROP", "EXEC", "EXECUTE",
-            "BEGIN", "COMMIT", "ROLLBACK", "TRUNCATE" };
-        public SqliteConnection Cn;
-        public string Database;
+        static readonly HashSet<string> starters = new HashSet<string> { "SELECT", "INSERT", "UPDATE", "DELETE", "DECLARE", "SET", "ALTER", "CREATE" };
+        public readonly SqliteConnection Cn;
+        readonly string database;
         public bool InTran;
         long tranId;
         bool fmtOnly, browse;   // SET FMTONLY: metadata only; SET NO_BROWSETABLE: with base tables and keys (SqlCommandBuilder)
         readonly Dictionary<string, object> vars = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
         readonly Dictionary<string, string> varTypes = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
-        public TSqlBatch(SqliteConnection cn, string database) { Cn = cn; Database = database; }
+        public TSqlBatch(SqliteConnection cn, string database) { Cn = cn; this.database = database; }
 
         // Runs a batch. prms: the parameters of sp_executesql (else null); w: where the tokens go (null: errors are thrown).
         public void Run(string sql, Dictionary<string, object> prms, TokenWriter w, bool inProc = false)
@@ -48,9 +46,8 @@ namespace SqlServer
                 try { Statement(stmt.Trim(), lits, prms, w, inProc); }
                 catch (Exception e) when (w != null)
                 {
-                    var err = e as SqlError ?? (e is SqliteException ? Map(e.Message)
-                        : new SqlError(e is FormatException || e is InvalidCastException || e is OverflowException ? 8114 : 50000, e.Message));
-                    w.Error(err.Number, err.Message);
+                    // SQLite's own message is its last line.
+                    w.Error((e as SqlError)?.Number ?? 50000, e.Message.Substring(e.Message.LastIndexOf('\n') + 1).Trim());
                     w.Done(inProc ? 0xFF : 0xFD, 0x02, 0, 0);
                     return;
                 }
@@ -62,7 +59,7 @@ namespace SqlServer
         {
             var res = new List<string>();
             int depth = 0, start = 0;
-            string first = null, prev = null;
+            string first = null;
             bool values = false, sawSet = false;
             for (int i = 0; i < s.Length; i++)
             {
@@ -77,14 +74,11 @@ namespace SqlServer
                     string w = s.Substring(i, j - i).ToUpperInvariant();
                     if (depth == 0)
                     {
-                        bool goesOn = w == "SET" ? (first == "UPDATE" && !sawSet) || first == "ALTER"
-                            : w == "SELECT" ? prev == "UNION" || prev == "ALL" || prev == "EXCEPT" || prev == "INTERSECT" || prev == "AS" || (first == "INSERT" && !values)
-                            : (first == "ALTER" && w == "DROP") || prev == "ON";
+                        bool goesOn = w == "SET" ? (first == "UPDATE" && !sawSet) || first == "ALTER" : w == "SELECT" && first == "INSERT" && !values;
                         if (first != null && starters.Contains(w) && !goesOn) { res.Add(s.Substring(start, i - start)); start = i; first = null; }
                         if (first == null) { first = w; values = sawSet = false; }
                         else if (w == "VALUES") values = true;
                         else if (w == "SET") sawSet = true;
-                        prev = w;
                     }
                     i = j - 1;
                 }
@@ -102,39 +96,22 @@ namespace SqlServer
             Match m;
             switch (first)
             {
-                case "USE":
-                    Use(Restore(s.Substring(3), lits).Trim().Trim('[', ']', '"'), w);
-                    return;
                 case "DECLARE":
                     foreach (string item in SplitTop(s.Substring(7)))
                     {
-                        m = Regex.Match(item, @"^\s*(@\w+)\s+(?:AS\s+)?(\w+(?:\s*\([^)]*\))?)\s*(?:=\s*(.*))?$", I);
+                        m = Regex.Match(item, @"^\s*(@\w+)\s+(?:AS\s+)?(\w+(?:\s*\([^)]*\))?)\s*$", I);
                         if (!m.Success) throw new SqlError(102, "Incorrect syntax near 'DECLARE'.");
                         varTypes[m.Groups[1].Value] = m.Groups[2].Value;
                         vars[m.Groups[1].Value] = null;
-                        if (m.Groups[3].Success) Assign(m.Groups[1].Value, Query("SELECT " + m.Groups[3].Value, lits, prms).LastOrDefault()?[0]);
                     }
                     return;
                 case "SET":
-                    m = Regex.Match(s, @"^SET\s+(@\w+)\s*=\s*(.*)$", I);
-                    if (m.Success) Assign(m.Groups[1].Value, Query("SELECT " + m.Groups[2].Value, lits, prms).LastOrDefault()?[0]);
-                    else if ((m = Regex.Match(s, @"^SET\s+FMTONLY\s+(ON|OFF)", I)).Success) fmtOnly = m.Groups[1].Value.ToUpperInvariant() == "ON";
+                    if ((m = Regex.Match(s, @"^SET\s+FMTONLY\s+(ON|OFF)", I)).Success) fmtOnly = m.Groups[1].Value.ToUpperInvariant() == "ON";
                     else if ((m = Regex.Match(s, @"^SET\s+NO_BROWSETABLE\s+(ON|OFF)", I)).Success) browse = m.Groups[1].Value.ToUpperInvariant() == "ON";
                     return;   // other SET options: no-ops
                 case "ALTER":
                     if (Regex.IsMatch(s, @"^ALTER\s+DATABASE\b", I)) return;   // e.g. SET ENABLE_BROKER
                     break;
-                case "BEGIN":
-                    if (!Regex.IsMatch(s, @"^BEGIN\s+TRAN(SACTION)?\b", I)) throw new SqlError(102, "Incorrect syntax near 'BEGIN'.");
-                    Begin(w);
-                    return;
-                case "COMMIT":
-                case "ROLLBACK":
-                    End(first == "COMMIT", w);
-                    return;
-                case "EXEC":
-                case "EXECUTE":
-                    throw new SqlError(2812, "Could not find stored procedure '" + Regex.Match(s, @"^\w+\s+([\w.\[\]]+)").Groups[1].Value + "'.");
                 case "SELECT":
                     if (Regex.IsMatch(s, @"^SELECT\s+@\w+\s*=", I)) { SelectAssign(s, lits, prms, w, done); return; }
                     break;
@@ -186,20 +163,14 @@ namespace SqlServer
         void Assign(string name, object value)
         {
             if (!varTypes.TryGetValue(name, out string type)) throw new SqlError(137, "Must declare the scalar variable \"" + name + "\".");
-            type = type.ToLowerInvariant();
-            try
-            {
-                vars[name] = value == null || value is DBNull ? null
-                    : Regex.IsMatch(type, "^(big|small|tiny)?int|^bit") ? (object)Convert.ToInt64(Convert.ToDecimal(value, CultureInfo.InvariantCulture))
-                    : Regex.IsMatch(type, "^(decimal|numeric|money|smallmoney|float|real)") ? (object)Convert.ToDouble(value, CultureInfo.InvariantCulture)
-                    : value;
-            }
+            // A number type takes the value as a number (a text such as '30' from a code column included).
+            try { vars[name] = value != null && Regex.IsMatch(type, @"^((big|small|tiny)?int|bit|decimal|numeric|float|real)\b", I) ? Convert.ToDouble(value, CultureInfo.InvariantCulture) : value; }
             catch (FormatException) { throw new SqlError(8114, "Error converting data type nvarchar to " + Regex.Match(type, @"^\w+").Value + "."); }
         }
 
         SqliteCommand Command(string masked, List<string> lits, Dictionary<string, object> prms)
         {
-            string name = "'" + Database.Replace("'", "''") + "'";
+            string name = "'" + database.Replace("'", "''") + "'";
             // db_name(), and sys.databases as this database with no Service Broker (ALTER DATABASE is a no-op here).
             string t = Regex.Replace(Translate(masked), @"\bdb_name\s*\(\s*\)|\bsys\.databases\b",
                 m => m.Value[0] == 'd' || m.Value[0] == 'D' ? name : "(SELECT " + name + " AS name, 0 AS is_broker_enabled)", I);
@@ -211,7 +182,7 @@ namespace SqlServer
                     throw new SqlError(137, "Must declare the scalar variable \"" + m.Value + "\".");
                 cmd.Parameters.Add(new SqliteParameter(m.Value, v == null ? DBNull.Value
                     : v is DateTime d ? d.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture)
-                    : v is bool b ? (b ? 1L : 0L) : v is decimal dm ? (double)dm : v is Guid || v is TimeSpan ? v.ToString() : v));
+                    : v is bool b ? (b ? 1L : 0L) : v is decimal dm ? (double)dm : v));
             }
             return cmd;
         }
@@ -221,17 +192,13 @@ namespace SqlServer
         {
             s = Regex.Replace(s, @"(?<![\w.])N(?=\u0001)", "");
             s = Regex.Replace(s, @"\b(?:master\.(?:dbo)?\.|sys\.)?syslogins\b", m => SysLogins(), I);
-            s = Regex.Replace(s, @"\bdbo\.", "", I);
             s = Regex.Replace(s, @"\bgetdate\s*\(\s*\)", "strftime('%Y-%m-%d %H:%M:%f','now','localtime')", I);
             s = Regex.Replace(s, @"\bisnull\s*\(", "ifnull(", I);
             s = Regex.Replace(s, @"\blen\s*\(", "length(", I);
-            s = Regex.Replace(s, @"\bwith\s*\(\s*nolock\s*\)", "", I);
             s = Regex.Replace(s, @"\(\s*max\s*\)", "(-1)", I);
-            s = Regex.Replace(s, @"\b(?:big)?int\s+identity\s*\([^)]*\)(?:\s+not\s+null)?(?:\s+primary\s+key)?", "INTEGER PRIMARY KEY AUTOINCREMENT", I);
-            s = Regex.Replace(s, @"\bscope_identity\s*\(\s*\)|@@identity\b", "last_insert_rowid()", I);
-            var top = Regex.Match(s, @"^\s*select\s+(distinct\s+)?top\s*\(?\s*(\d+)\s*\)?", I);
-            if (top.Success) s = "SELECT " + top.Groups[1].Value + s.Substring(top.Length) + " LIMIT " + top.Groups[2].Value;
-            // dateadd(unit, n, d), innermost first
+            var top = Regex.Match(s, @"^\s*select\s+top\s*\(?\s*(\d+)\s*\)?", I);
+            if (top.Success) s = "SELECT " + s.Substring(top.Length) + " LIMIT " + top.Groups[1].Value;
+            // dateadd(mi, n, d), innermost first
             for (Match m; (m = Regex.Match(s, @"\bdateadd\s*\(", I | RegexOptions.RightToLeft)).Success;)
             {
                 var args = new List<string>();
@@ -247,13 +214,9 @@ namespace SqlServer
                     }
                 }
                 if (args.Count != 3) throw new SqlError(174, "The dateadd function requires 3 argument(s).");
-                string unit = args[0].Trim().ToLowerInvariant(), n = "(" + args[1] + ")";
-                unit = unit == "yy" || unit == "yyyy" || unit == "year" ? "years" : unit == "mm" || unit == "m" || unit == "month" ? "months"
-                    : unit == "dd" || unit == "d" || unit == "day" ? "days" : unit == "hh" || unit == "hour" ? "hours"
-                    : unit == "mi" || unit == "n" || unit == "minute" ? "minutes" : unit == "ss" || unit == "s" || unit == "second" ? "seconds"
-                    : unit == "wk" || unit == "ww" || unit == "week" ? "weeks" : throw new SqlError(155, "'" + unit + "' is not a recognized dateadd option.");
-                if (unit == "weeks") { unit = "days"; n = "(" + n + "*7)"; }
-                s = s.Substring(0, m.Index) + "strftime('%Y-%m-%d %H:%M:%f'," + args[2] + "," + n + "||' " + unit + "')" + s.Substring(end + 1);
+                string unit = args[0].Trim().ToLowerInvariant();
+                if (unit != "mi" && unit != "n" && unit != "minute") throw new SqlError(155, "'" + unit + "' is not a dateadd option of this stand-in (minutes only).");
+                s = s.Substring(0, m.Index) + "strftime('%Y-%m-%d %H:%M:%f'," + args[2] + ",(" + args[1] + ")||' minutes')" + s.Substring(end + 1);
             }
             return s;
         }
@@ -320,42 +283,18 @@ namespace SqlServer
             try { return r.GetDataTypeName(i) ?? ""; } catch { return ""; }
         }
 
-        public void Use(string name, TokenWriter w)
-        {
-            var cn = Program.OpenDatabase(name);
-            if (InTran) End(false, null);
-            Cn.Dispose();
-            Cn = cn;
-            w?.EnvChange(1, name, Database);
-            Database = name;
-        }
-
         public void Begin(TokenWriter w)
         {
-            if (InTran) return;
             Program.Exec(Cn, "BEGIN IMMEDIATE");   // takes the write lock now, as SQL Server would on the first write
             InTran = true;
-            w?.EnvChange(8, BitConverter.GetBytes(++tranId), new byte[0]);
+            w.EnvChange(8, BitConverter.GetBytes(++tranId), new byte[0]);
         }
 
         public void End(bool commit, TokenWriter w)
         {
-            if (InTran) Program.Exec(Cn, commit ? "COMMIT" : "ROLLBACK");
+            Program.Exec(Cn, commit ? "COMMIT" : "ROLLBACK");
             InTran = false;
             w?.EnvChange(commit ? 9 : 10, new byte[0], BitConverter.GetBytes(tranId));
-        }
-
-        // SQLite's messages, given the numbers and wording of SQL Server's for the same faults.
-        static SqlError Map(string msg)
-        {
-            msg = msg.Substring(msg.LastIndexOf('\n') + 1).Trim();
-            Match m;
-            if ((m = Regex.Match(msg, @"no such table: (?:\w+\.)?(\S+)")).Success) return new SqlError(208, "Invalid object name '" + m.Groups[1].Value + "'.");
-            if ((m = Regex.Match(msg, @"no such column: (\S+)")).Success) return new SqlError(207, "Invalid column name '" + m.Groups[1].Value + "'.");
-            if ((m = Regex.Match(msg, "near \"(.*?)\": syntax error")).Success) return new SqlError(102, "Incorrect syntax near '" + m.Groups[1].Value + "'.");
-            if (msg.Contains("UNIQUE constraint failed")) return new SqlError(2627, "Violation of PRIMARY KEY constraint. Cannot insert duplicate key (" + msg + ").");
-            if (msg.Contains("NOT NULL constraint failed")) return new SqlError(515, "Cannot insert the value NULL into column (" + msg + ").");
-            return new SqlError(50000, msg);
         }
     }
 }

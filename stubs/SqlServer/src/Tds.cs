@@ -29,32 +29,32 @@ namespace SqlServer
             int n = size.Success ? int.Parse(size.Groups[1].Value) : 0;
             bool fromValues = decl == "" || decl == "INTEGER" || decl == "REAL" || decl == "TEXT" || decl == "BLOB" || decl == "NUMERIC";
             if (fromValues)
-                d = nn.Count == 0 ? "nvarchar" : nn.All(v => v is long || v is int) ? (nn.All(v => System.Convert.ToInt64(v) == (int)System.Convert.ToInt64(v)) ? "int" : "bigint")
-                    : nn.All(v => v is long || v is int || v is double) ? "float" : nn.All(v => v is byte[]) ? "varbinary" : nn.All(v => v is bool) ? "bit"
-                    : nn.All(v => v is DateTime || (v is string s && dateLike.IsMatch(s))) ? "datetime" : "nvarchar";
+                d = nn.Count == 0 ? "nvarchar" : nn.All(v => v is long) ? (nn.All(v => (long)v == (int)(long)v) ? "int" : "bigint")
+                    : nn.All(v => v is long || v is double) ? "float" : nn.All(v => v is byte[]) ? "varbinary"
+                    : nn.All(v => v is string s && dateLike.IsMatch(s)) ? "datetime" : "nvarchar";
             if (d.Contains("bigint")) { c.Type = 0x26; c.Len = 8; }
             else if (d.Contains("int")) { c.Type = 0x26; c.Len = 4; }
             else if (d.StartsWith("bit")) { c.Type = 0x68; c.Len = 1; }
-            else if (Regex.IsMatch(d, "^(decimal|numeric|money|smallmoney)"))
+            else if (Regex.IsMatch(d, "^(decimal|numeric)"))
             {
                 c.Type = 0x6A; c.Len = 17;
-                c.Prec = (byte)(d.Contains("money") ? 19 : size.Success ? n : 18);
-                c.Scale = (byte)(d.Contains("money") ? 4 : size.Groups[2].Success ? int.Parse(size.Groups[2].Value) : 0);
+                c.Prec = (byte)(size.Success ? n : 18);
+                c.Scale = (byte)(size.Groups[2].Success ? int.Parse(size.Groups[2].Value) : 0);
             }
             else if (Regex.IsMatch(d, "^(float|real|double)")) { c.Type = 0x6D; c.Len = 8; }
             else if (Regex.IsMatch(d, "date|time")) { c.Type = 0x6F; c.Len = 8; }
-            else if (Regex.IsMatch(d, "binary|image|blob"))
+            else if (d.Contains("binary"))
             {
                 c.Type = 0xA5;
                 int need = nn.Select(v => ((byte[])c.Convert(v)).Length).DefaultIfEmpty(0).Max();
-                c.Len = d.StartsWith("image") || d.StartsWith("blob") || n < 0 || Math.Max(n, need) > 8000 ? 0xFFFF : Math.Max(1, Math.Max(n, need));
+                c.Len = n < 0 || Math.Max(n, need) > 8000 ? 0xFFFF : Math.Max(1, Math.Max(n, need));
             }
             else
             {
                 c.Type = 0xE7;
                 int need = nn.Select(v => ((string)c.Convert(v)).Length).DefaultIfEmpty(0).Max();
                 int chars = Math.Max(size.Success ? n : 4000, need);
-                c.Len = d.Contains("text") || n < 0 || chars > 4000 ? 0xFFFF : Math.Max(1, chars) * 2;
+                c.Len = n < 0 || chars > 4000 ? 0xFFFF : Math.Max(1, chars) * 2;
             }
             return c;
         }
@@ -101,11 +101,11 @@ namespace SqlServer
             w.Write(count);
         }
 
-        public void Error(int number, string msg, int cls = 16)
+        public void Error(int number, string msg)
         {
-            w.Write((byte)(cls > 10 ? 0xAA : 0xAB));
+            w.Write((byte)0xAA);
             w.Write((ushort)(4 + 1 + 1 + 2 + msg.Length * 2 + 1 + 2 * Server.Length + 1 + 4));
-            w.Write(number); w.Write((byte)1); w.Write((byte)cls);
+            w.Write(number); w.Write((byte)1); w.Write((byte)16);   // state 1, severity 16
             w.Write((ushort)msg.Length); w.Write(Encoding.Unicode.GetBytes(msg));
             BVarChar(Server); BVarChar(""); w.Write(1);
         }
@@ -225,7 +225,8 @@ namespace SqlServer
     {
         static readonly DateTime epoch = new DateTime(1900, 1, 1);
 
-        // One typed value of an RPC parameter (TYPE_INFO followed by the value).
+        // One typed value of an RPC parameter (TYPE_INFO followed by the value), of the types SqlParameter gives the suite's
+        // values: int, bit, float, decimal, datetime, nvarchar, varbinary.
         public static object Read(BinaryReader r)
         {
             byte t = r.ReadByte();
@@ -247,61 +248,20 @@ namespace SqlServer
                         Array.Copy(r.ReadBytes(len - 1), b, len - 1);
                         return new decimal(BitConverter.ToInt32(b, 0), BitConverter.ToInt32(b, 4), BitConverter.ToInt32(b, 8), !positive, scale);
                     }
-                case 0x6E:
-                    r.ReadByte(); len = r.ReadByte();
-                    if (len == 0) return null;
-                    if (len == 4) return r.ReadInt32() / 10000m;
-                    long hi = r.ReadInt32();
-                    return ((hi << 32) | r.ReadUInt32()) / 10000m;
                 case 0x6F:
                     r.ReadByte(); len = r.ReadByte();
-                    if (len == 0) return null;
-                    if (len == 4) return epoch.AddDays(r.ReadUInt16()).AddMinutes(r.ReadUInt16());
-                    return epoch.AddDays(r.ReadInt32()).AddMilliseconds(Math.Round(r.ReadUInt32() / 0.3));
-                case 0x24: r.ReadByte(); len = r.ReadByte(); return len == 0 ? null : (object)new Guid(r.ReadBytes(16));
-                case 0x28: return r.ReadByte() == 0 ? null : (object)Date3(r);
-                case 0x2A:
-                    {
-                        byte scale = r.ReadByte(); len = r.ReadByte();
-                        if (len == 0) return null;
-                        var b = new byte[8];
-                        Array.Copy(r.ReadBytes(len - 3), b, len - 3);
-                        long ticks = BitConverter.ToInt64(b, 0);
-                        for (int s = scale; s < 7; s++) ticks *= 10;
-                        return Date3(r).AddTicks(ticks);
-                    }
+                    return len == 0 ? null : (object)epoch.AddDays(r.ReadInt32()).AddMilliseconds(Math.Round(r.ReadUInt32() / 0.3));
                 case 0xE7:
-                case 0xEF:
-                case 0xA7:
-                case 0xAF:
                     {
-                        ushort max = r.ReadUInt16(); r.ReadBytes(5);
+                        ushort max = r.ReadUInt16(); r.ReadBytes(5);   // collation
                         byte[] b = max == 0xFFFF ? Plp(r) : UsBytes(r);
-                        return b == null ? null : t == 0xE7 || t == 0xEF ? Encoding.Unicode.GetString(b) : Encoding.GetEncoding("iso-8859-1").GetString(b);
+                        return b == null ? null : Encoding.Unicode.GetString(b);
                     }
                 case 0xA5:
-                case 0xAD:
                     return r.ReadUInt16() == 0xFFFF ? Plp(r) : UsBytes(r);
-                case 0x63:
-                case 0x23:
-                case 0x22:
-                    {
-                        r.ReadInt32();
-                        if (t != 0x22) r.ReadBytes(5);
-                        len = r.ReadInt32();
-                        if (len < 0) return null;
-                        byte[] b = r.ReadBytes(len);
-                        return t == 0x22 ? b : t == 0x63 ? Encoding.Unicode.GetString(b) : (object)Encoding.GetEncoding("iso-8859-1").GetString(b);
-                    }
                 default:
                     throw new SqlError(8016, "Parameter of TDS type 0x" + t.ToString("X2") + " is not read by this stand-in.");
             }
-        }
-
-        static DateTime Date3(BinaryReader r)
-        {
-            byte[] b = r.ReadBytes(3);
-            return new DateTime(1, 1, 1).AddDays(b[0] | b[1] << 8 | b[2] << 16);
         }
 
         static byte[] UsBytes(BinaryReader r)

@@ -17,7 +17,6 @@ namespace SqlServer
         readonly NetworkStream ns;
         readonly int spid = Interlocked.Increment(ref nextSpid);
         int packetSize = 4096;
-        string loginDb;
         TSqlBatch sql;
 
         public TdsSession(TcpClient client) { this.client = client; ns = client.GetStream(); }
@@ -55,7 +54,6 @@ namespace SqlServer
             if ((status & 0x18) != 0)   // RESETCONNECTION: a pooled connection is handed out again
             {
                 if (sql.InTran) sql.End(false, null);
-                if (!string.Equals(sql.Database, loginDb, StringComparison.OrdinalIgnoreCase)) sql.Use(loginDb, w);
                 w.EnvChange(18, new byte[0], new byte[0]);
             }
             int pos = msg.Length >= 4 ? BitConverter.ToInt32(msg, 0) : 0;   // ALL_HEADERS (transaction descriptor), skipped
@@ -94,7 +92,6 @@ namespace SqlServer
             if (db == "") db = "master";
             if (!Regex.IsMatch(db, @"^[\w\-.]+$")) throw new SqlError(4060, "Cannot open database \"" + db + "\" requested by the login. The login failed.");
             sql = new TSqlBatch(Program.OpenDatabase(db), db);
-            loginDb = db;
             lock (Program.Logins) if (!Program.Logins.Exists(l => l[0] == user && l[1] == db)) Program.Logins.Add(new[] { user, db });
             w.EnvChange(1, db, "master");
             w.EnvChange(7, TokenWriter.Collation, new byte[0]);
@@ -105,33 +102,26 @@ namespace SqlServer
             w.Done(0xFD, 0, 0, 0);
         }
 
-        // RPC: sp_executesql (procedure id 10) with the statement, the parameter list and the parameters.
+        // RPC: sp_executesql (procedure id 10) with the statement, the parameter list and the parameters, as SqlCommand sends it.
         void Rpc(BinaryReader r, TokenWriter w)
         {
             var s = r.BaseStream;
+            ushort nameLen = r.ReadUInt16();
+            string proc = nameLen == 0xFFFF ? "#" + r.ReadUInt16() : Encoding.Unicode.GetString(r.ReadBytes(2 * nameLen));
+            if (proc != "#10") throw new SqlError(2812, "Could not find stored procedure '" + proc + "'.");
+            r.ReadUInt16();   // option flags
+            var args = new List<KeyValuePair<string, object>>();
             while (s.Position < s.Length)
             {
-                ushort nameLen = r.ReadUInt16();
-                string proc = nameLen == 0xFFFF ? "#" + r.ReadUInt16() : Encoding.Unicode.GetString(r.ReadBytes(2 * nameLen));
-                r.ReadUInt16();   // option flags
-                var args = new List<KeyValuePair<string, object>>();
-                int msgByte;
-                while (s.Position < s.Length && (msgByte = s.ReadByte()) != 0xFF && msgByte != 0x80 && s.Seek(-1, SeekOrigin.Current) >= 0)
-                {
-                    string name = Encoding.Unicode.GetString(r.ReadBytes(2 * r.ReadByte()));
-                    r.ReadByte();   // status flags
-                    args.Add(new KeyValuePair<string, object>(name, TdsValues.Read(r)));
-                }
-                if ((proc == "#10" || proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase)) && args.Count > 0)
-                {
-                    var prms = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-                    for (int i = 2; i < args.Count; i++) prms[args[i].Key] = args[i].Value;
-                    sql.Run((string)args[0].Value, prms, w, true);
-                }
-                else w.Error(2812, "Could not find stored procedure '" + proc + "'.");
-                w.ReturnStatus(0);
-                w.Done(0xFE, 0, 0, 0);
+                string name = Encoding.Unicode.GetString(r.ReadBytes(2 * r.ReadByte()));
+                r.ReadByte();   // status flags
+                args.Add(new KeyValuePair<string, object>(name, TdsValues.Read(r)));
             }
+            var prms = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+            for (int i = 2; i < args.Count; i++) prms[args[i].Key] = args[i].Value;
+            sql.Run((string)args[0].Value, prms, w, true);
+            w.ReturnStatus(0);
+            w.Done(0xFE, 0, 0, 0);
         }
 
         // Transaction manager request: begin (5), commit (7), rollback (8), as SqlTransaction sends them.
@@ -139,13 +129,7 @@ namespace SqlServer
         {
             ushort kind = r.ReadUInt16();
             if (kind == 5) sql.Begin(w);
-            else if (kind == 7 || kind == 8)
-            {
-                string name = Encoding.Unicode.GetString(r.ReadBytes(2 * r.ReadByte()));
-                if (name != "") throw new SqlError(6401, "Cannot roll back " + name + ". No savepoints are kept by this stand-in.");
-                sql.End(kind == 7, w);
-                if (r.BaseStream.Position < r.BaseStream.Length && (r.ReadByte() & 1) != 0) sql.Begin(w);
-            }
+            else if (kind == 7 || kind == 8) sql.End(kind == 7, w);
             else throw new SqlError(50000, "Transaction request " + kind + " is not handled by this stand-in.");
             w.Done(0xFD, 0, 0, 0);
         }

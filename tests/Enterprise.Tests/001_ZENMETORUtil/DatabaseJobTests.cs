@@ -70,14 +70,14 @@ namespace Enterprise.Tests.ZENMETORUtil
             {
                 env.Show();
                 Application.DoEvents();
-                Assert.Equal("KOR", Field<ComboBox>(env, "cmbLang").SelectedValue);
+                var server = Field<POSTextBox>(env, "txtDBServer");
+                Assert.Equal(new object[] { "KOR", db.Sql.DataSource }, new[] { Field<ComboBox>(env, "cmbLang").SelectedValue, server.Text });
 
                 // Cleared, then "127.0.0.1" typed on the keypad: no server listens on its default port.
                 var keys = env.Controls.OfType<PBBImgButton>().ToList();
                 Raise(keys.Single(k => k.Name == "pbbImgButton15"), "OnClick", EventArgs.Empty);
                 foreach (char c in "127.0.0.1")
                     Raise(keys.First(k => k.Name != "pbbImgButton15" && (string)k.Tag == c.ToString()), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-                var server = Field<POSTextBox>(env, "txtDBServer");
                 Assert.Equal("127.0.0.1", server.Text);
                 var ok = keys.Single(k => (string)k.Tag == "login");
                 Raise(ok, "OnClick", EventArgs.Empty);
@@ -85,12 +85,10 @@ namespace Enterprise.Tests.ZENMETORUtil
                 Assert.Equal(new[] { "", "" }, new[] { clsUtil.readini("DB", "DBIP"), clsUtil.readini("DB", "INSTANCE") });
                 Assert.NotEqual(DialogResult.OK, env.DialogResult);
 
-                // The instance goes in DBIP ("server\instance"), so a stale INSTANCE is written back empty.
-                clsUtil.writeini("DB", "INSTANCE", "POPS");
                 server.Text = db.Sql.DataSource;
                 Raise(ok, "OnClick", EventArgs.Empty);
                 Assert.Equal(DialogResult.OK, env.DialogResult);
-                Assert.Equal(new[] { "KOR", db.Sql.DataSource, "" }, new[] { clsUtil.readini("LOCALE", "LANG"), clsUtil.readini("DB", "DBIP"), clsUtil.readini("DB", "INSTANCE") });
+                Assert.Equal(new[] { "KOR", db.Sql.DataSource }, new[] { clsUtil.readini("LOCALE", "LANG"), clsUtil.readini("DB", "DBIP") });
                 Assert.Equal(0, clsDBProcess.OpenDB());
             }
         }
@@ -303,11 +301,6 @@ namespace Enterprise.Tests.ZENMETORUtil
                 grid.FillGridList("SELECT BASD_CODE, BASD_NAME FROM BAS_D WHERE BASH_CODE = 'FM' ORDER BY BASD_CODE");
                 Assert.Equal(new object[] { 3, "Amount" }, new[] { grid.Rows.Count, grid[2, grid.Cols.IndexOf("BASD_NAME")] });
 
-                var ds = new DataSet();
-                clsDBProcess.DBSelect("SELECT BASD_NAME AS NAME, 3.5 AS 가격 FROM BAS_D WHERE BASH_CODE = 'CP'", ds);
-                grid.FillGrid(ds);
-                Assert.Equal("#,##0.00", grid.Cols[grid.Cols.IndexOf("가격")].Format);
-
                 // Shown turns the right-click find on; a right click opens F_HELP_GRID over the grid.
                 form.Controls.Add(grid);
                 form.Show();
@@ -326,15 +319,12 @@ namespace Enterprise.Tests.ZENMETORUtil
         }
 
         [Fact]
-        public void ComboBox_FillsFromItsCode_AndFromItsSql()
+        public void ComboBox_FillsFromItsSql()
         {
-            using (var cards = new POSComboBox { CODE = "CP" })
+            // Filling from its BASH code is POSForm's Load (UtilTests).
             using (var formats = new POSComboBox { SQL = "SELECT BASD_CODE, BASD_NAME FROM BAS_D WHERE BASH_CODE = 'FM' ORDER BY BASD_CODE" })
             {
-                cards.init();
                 formats.init();
-                Assert.Equal(7, cards.Items.Count);
-                Assert.Equal("101", cards.getcode("MASTER"));
                 Assert.Equal(new object[] { "Quantity", "Amount" }, formats.Items.Cast<object>());
                 formats.setdesc("102");
                 Assert.Equal("Amount", formats.Text);

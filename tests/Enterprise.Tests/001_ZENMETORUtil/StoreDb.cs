@@ -10,9 +10,10 @@ namespace Enterprise.Tests.ZENMETORUtil
     public class UtilCollection : ICollectionFixture<StoreDb> { }
 
     /// <summary>
-    /// One SQL Server stand-in for the whole collection (clsDBProcess builds its connection once), and the
-    /// POS.ini and POPs.dat beside the tests that point the library at it. The dat values are the
-    /// installer's encrypted "POPS", "pos" and "pos1234" (as in examples/PosControls/POPs.dat).
+    /// One SQL Server stand-in for the whole collection, and the POS.ini and POPs.dat beside the tests that point
+    /// the library at it: the tests that share these files and clsDBProcess's static connection run in this one
+    /// collection, one after another. The dat values are the installer's encrypted "POPS", "pos" and "pos1234"
+    /// (as in examples/PosControls/POPs.dat).
     /// </summary>
     public sealed class StoreDb : IDisposable
     {

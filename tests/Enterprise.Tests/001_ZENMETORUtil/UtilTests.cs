@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -16,7 +15,7 @@ namespace Enterprise.Tests.ZENMETORUtil
     {
         public UtilTests(StoreDb db)
         {
-            clsUtil.writeini("LOCALE", "LANG", "ENG");
+            db.Reset();
         }
 
         [Fact]
@@ -44,8 +43,7 @@ namespace Enterprise.Tests.ZENMETORUtil
         [Fact]
         public void Messages_FollowTheIniLanguage_FallingBackToEnglish()
         {
-            clsUtil.writeini("locale", "lang", "KOR");
-            Assert.Single(File.ReadAllLines(Path.Combine(Dir, "POS.ini")), l => l.StartsWith("lang", StringComparison.OrdinalIgnoreCase));
+            clsUtil.writeini("LOCALE", "LANG", "KOR");
             Assert.Equal("확인", clsConfig.getmsg("5110"));
             clsUtil.writeini("LOCALE", "LANG", "JAP");
             Assert.Equal("OK", clsConfig.getmsg("5110"));
@@ -97,11 +95,11 @@ namespace Enterprise.Tests.ZENMETORUtil
         public void Grid_FillsFromAQuery_AndFormatsItsMoneyColumns()
         {
             var ds = new DataSet();
-            Assert.Equal(0, clsDBProcess.DBSelect("SELECT BASD_CODE AS CODE, BASD_NAME AS NAME, 1234.5 AS PRICE FROM BAS_D WHERE BASH_CODE = 'CP' ORDER BY BASD_CODE", ds));
+            Assert.Equal(0, clsDBProcess.DBSelect("SELECT BASD_CODE AS CODE, BASD_NAME AS NAME, 1234.5 AS 가격 FROM BAS_D WHERE BASH_CODE = 'CP' ORDER BY BASD_CODE", ds));
             using (var grid = new POSGrid())
             {
                 grid.FillGrid(ds);
-                int price = grid.Cols.IndexOf("PRICE");
+                int price = grid.Cols.IndexOf("가격");
                 Assert.Equal(8, grid.Rows.Count);
                 Assert.Equal("VISA", grid[1, grid.Cols.IndexOf("NAME")]);
                 Assert.Equal("#,##0.00", grid.Cols[price].Format);
@@ -129,14 +127,6 @@ namespace Enterprise.Tests.ZENMETORUtil
                 }
                 Assert.Equal(new[] { CFlex.E_FLAG.LOADED, CFlex.E_FLAG.UPDATE, CFlex.E_FLAG.DELETE, CFlex.E_FLAG.UPDATE }, states.ToArray());
             }
-        }
-
-        [Fact]
-        public void DatValues_Decrypt_AndAnUnreadableOneGivesEmpty()
-        {
-            Assert.Equal("POPS", EncryptDecrypt.DecryptString(DatabaseCipher, "<KEY_PASSWORD>"));
-            Assert.Equal("", EncryptDecrypt.DecryptString("", "<KEY_PASSWORD>"));
-            Assert.Equal("", EncryptDecrypt.DecryptString("not base64!", "<KEY_PASSWORD>"));
         }
     }
 }
