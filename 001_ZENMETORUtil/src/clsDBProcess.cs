@@ -55,29 +55,31 @@ namespace ZENMETOR.Util
         /// </summary>
         public static void init(int timeout=30)
         {
-            strdbserver = clsUtil.readini("DB", "DBIP") + strInstance;
-            useEncryption = clsUtil.readini("DB", "UseEnc") == "1";
-
-            string _username = EncryptDecrypt.DecryptString(clsUtil.readini(clsUtil.DatPath(), "POPs", "loginid"), KeyPassword);
-            string _password = EncryptDecrypt.DecryptString(clsUtil.readini(clsUtil.DatPath(), "POPs", "loginpassword"), KeyPassword);
-
-            if (!useEncryption)
             {
-                SetConnectionString(strdbserver, dbname, _username,_password, timeout);
-            }
-            else
-            {
-                // The database chosen in this process (SetTo..DB, ChangeDB) stands; the ini gives the first one.
-                if (currentDBSetup == string.Empty) currentDBSetup = clsUtil.readini("DB", "CurrentDB");
-                if (currentDBSetup.Trim() == string.Empty)
-                    SetToLiveDB();
+                strdbserver = clsUtil.readini("DB", "DBIP") + strInstance;
+                useEncryption = clsUtil.readini("DB", "UseEnc") == "1";
 
-                strcon = getConnectionString(currentDBSetup);  
+                string _username = EncryptDecrypt.DecryptString(clsUtil.readini(clsUtil.DatPath(), "POPs", "loginid"), KeyPassword);
+                string _password = EncryptDecrypt.DecryptString(clsUtil.readini(clsUtil.DatPath(), "POPs", "loginpassword"), KeyPassword);
 
-                clsUtil.writeini("DB", "CurrentDB", currentDBSetup);
-            }         
-            
-            IsInitallized = true;
+                if (!useEncryption)
+                {
+                    SetConnectionString(strdbserver, dbname, _username,_password, timeout);
+                }
+                else
+                {
+                    // The database chosen in this process (SetTo..DB, ChangeDB) stands; the ini gives the first one.
+                    if (currentDBSetup == string.Empty) currentDBSetup = clsUtil.readini("DB", "CurrentDB");
+                    if (currentDBSetup.Trim() == string.Empty)
+                        SetToLiveDB();
+
+                    strcon = getConnectionString(currentDBSetup);  
+
+                    clsUtil.writeini("DB", "CurrentDB", currentDBSetup);
+                }         
+                
+                IsInitallized = true;
+            }  
         }
 
         public static void init(string _strdbserver, string _dbname, string _userid, string _userpwd)
