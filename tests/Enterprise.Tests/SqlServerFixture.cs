@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Threading;
 
 namespace Enterprise.Tests
 {
@@ -20,34 +19,13 @@ namespace Enterprise.Tests
 
         public SqlServerFixture()
         {
-            var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SqlServer.exe");
-            var mono = Type.GetType("Mono.Runtime") != null;
-            process = new Process
-            {
-                StartInfo = new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + "0 \"" + dataDir + "\"")
-                {
-                    UseShellExecute = false,
-                    RedirectStandardOutput = true,
-                    CreateNoWindow = true
-                }
-            };
-            var ready = new ManualResetEventSlim();
-            process.OutputDataReceived += (s, e) =>
-            {
-                if (e.Data == null || !e.Data.StartsWith("listening on 127.0.0.1:")) return;
-                port = int.Parse(e.Data.Substring(e.Data.LastIndexOf(':') + 1));
-                ready.Set();
-            };
-            process.Start();
-            process.BeginOutputReadLine();
-            if (!ready.Wait(TimeSpan.FromSeconds(30)))
-                throw new InvalidOperationException("SqlServer stand-in did not start");
+            process = StandIn.Start("SqlServer.exe", "0 \"" + dataDir + "\"", "listening on 127.0.0.1:",
+                line => { if (line.StartsWith("listening on 127.0.0.1:")) port = int.Parse(line.Substring(line.LastIndexOf(':') + 1)); });
         }
 
         public void Dispose()
         {
-            try { process.Kill(); process.WaitForExit(5000); } catch { }
-            process.Dispose();
+            StandIn.Stop(process);
             try { Directory.Delete(dataDir, true); } catch { }
         }
     }

@@ -16,33 +16,18 @@ namespace Enterprise.Tests.PrinoLix
     {
         readonly Process process;
         public string DatawireUrl { get; }
-        public string PrecidiaPort { get; } = FirstDataTests.FreePort().ToString();
+        public string PrecidiaPort { get; } = StandIn.FreePort().ToString();
 
         public GatewaysFixture()
         {
-            int port = FirstDataTests.FreePort();
+            int port = StandIn.FreePort();
             DatawireUrl = "http://127.0.0.1:" + port + "/datawire";
-            process = new Process { StartInfo = Program("Gateways.exe", "--http " + port + " --precidia " + PrecidiaPort) };
-            var ready = new ManualResetEventSlim();
-            process.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.StartsWith("listening on http")) ready.Set(); };
-            process.Start();
-            process.BeginOutputReadLine();
-            if (!ready.Wait(TimeSpan.FromSeconds(30)))
-                throw new InvalidOperationException("Gateways did not start");
-        }
-
-        /// <summary>A program of the build output, run under mono where the tests run under it, its output read by the test.</summary>
-        public static ProcessStartInfo Program(string name, string options)
-        {
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name);
-            bool mono = Type.GetType("Mono.Runtime") != null;
-            return new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + options) { UseShellExecute = false, RedirectStandardOutput = true, CreateNoWindow = true };
+            process = StandIn.Start("Gateways.exe", "--http " + port + " --precidia " + PrecidiaPort, "listening on http");
         }
 
         public void Dispose()
         {
-            try { process.Kill(); } catch { }
-            process.Dispose();
+            StandIn.Stop(process);
         }
     }
 
@@ -50,15 +35,6 @@ namespace Enterprise.Tests.PrinoLix
     {
         readonly GatewaysFixture gateways;
         public FirstDataTests(GatewaysFixture gateways) { this.gateways = gateways; }
-
-        public static int FreePort()
-        {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
-        }
 
         static CardInfo Card(string tranType, string brand, bool swiped, bool voice = false, string expiry = "203012")
         {
@@ -159,7 +135,7 @@ namespace Enterprise.Tests.PrinoLix
         [Fact]
         public void SendMessage_OkStatusWithoutTransactionResponseReturnsEmpty()
         {
-            string url = "http://127.0.0.1:" + FreePort() + "/";
+            string url = "http://127.0.0.1:" + StandIn.FreePort() + "/";
             var listener = new HttpListener();
             listener.Prefixes.Add(url);
             listener.Start();

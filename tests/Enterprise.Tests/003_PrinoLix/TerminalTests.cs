@@ -106,7 +106,7 @@ namespace Enterprise.Tests.PrinoLix
     {
         static string Example(string steps, string amount)
         {
-            using (Process p = Process.Start(GatewaysFixture.Program("Payments.exe", "datacapemv " + steps + " " + amount + " Visa 4012000033330026 2512 --tip 2.00")))
+            using (Process p = Process.Start(StandIn.StartInfo("Payments.exe", "datacapemv " + steps + " " + amount + " Visa 4012000033330026 2512 --tip 2.00")))
             {
                 string output = p.StandardOutput.ReadToEnd();
                 p.WaitForExit();
@@ -283,7 +283,7 @@ namespace Enterprise.Tests.PrinoLix
         {
             Assert.Equal("ERROR", Run(Card("CCAUTH", "PR-ERR")).ResultCode);
             CardInfo away = Card("CCSALE", "PR-ERR");
-            away.Port = FirstDataTests.FreePort().ToString();
+            away.Port = StandIn.FreePort().ToString();
             Assert.Equal("CONNECTIONERROR", Run(away).ResultCode);
         }
     }

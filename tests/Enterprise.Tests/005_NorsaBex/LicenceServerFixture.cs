@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 
 namespace Enterprise.Tests.NorsaBex
 {
@@ -20,33 +16,9 @@ namespace Enterprise.Tests.NorsaBex
 
         public LicenceServerFixture()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            var port = StandIn.FreePort();
             Url = "http://127.0.0.1:" + port + "/";
-            var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LicenceServer.exe");
-            var mono = Type.GetType("Mono.Runtime") != null;
-            process = new Process
-            {
-                StartInfo = new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + port)
-                {
-                    UseShellExecute = false,
-                    RedirectStandardOutput = true,
-                    CreateNoWindow = true
-                }
-            };
-            var ready = new ManualResetEventSlim();
-            process.OutputDataReceived += (s, e) =>
-            {
-                if (e.Data == null) return;
-                lock (lines) lines.Add(e.Data);
-                if (e.Data.StartsWith("LicenceServer listening")) ready.Set();
-            };
-            process.Start();
-            process.BeginOutputReadLine();
-            if (!ready.Wait(TimeSpan.FromSeconds(30)))
-                throw new InvalidOperationException("LicenceServer did not start");
+            process = StandIn.Start("LicenceServer.exe", port.ToString(), "LicenceServer listening", line => { lock (lines) lines.Add(line); });
         }
 
         public string[] Lines
@@ -56,8 +28,7 @@ namespace Enterprise.Tests.NorsaBex
 
         public void Dispose()
         {
-            try { process.Kill(); } catch { }
-            process.Dispose();
+            StandIn.Stop(process);
         }
     }
 }
