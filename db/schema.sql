@@ -99,7 +99,7 @@ CREATE TABLE POS_VERSION (
 );
 
 -- Checks: BUSINESS_TYPE T take-out, E eat-in, R drive-thru, D delivery, C catering, A kiosk; a dine-in check has a table.
--- ORDER_STATUS and ITEM_STATUS hold the display's OrderStatusEnum (0 new, 1 changed, 4 done, 6 hold, 8 picked up).
+-- ORDER_STATUS and ITEM_STATUS hold the display's OrderStatusEnum (0 new, 1 changed, 4 done, 7 hold, 9 picked up).
 -- Times in minutes: DELIVERY_TIME after ORDER_TIME the delivery is late, MIN_TIME/MAX_TIME the item's delays.
 CREATE TABLE ORDER_KDS_H (
     SALE_DATE nvarchar(8) NOT NULL,

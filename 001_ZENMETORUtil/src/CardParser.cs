@@ -337,9 +337,11 @@ namespace ZENMETOR.Util
         {
             int iRet = 0;
             iRet += ParseTrack1(input);
-            iRet += ParseTrack2(input);
-            // Each track adds its own code, so all three give 6.
-            iRet += ParseTrack3(input);
+            int track2 = ParseTrack2(input);
+            iRet += track2;
+            // Each track adds its own code, so all three give 6. Track 3 shares track 2's start
+            // sentinel, so it is looked for only after track 2.
+            iRet += ParseTrack3(track2 == 0 ? input : input.Substring(input.IndexOf(_Track2) + _Track2.Length));
 
 
             if (iRet> 6 )

@@ -141,7 +141,7 @@ namespace ZENMETOR.Util
         /// </summary>
         public static bool IsDeviceServer()
         {
-            string host = readini("DB", "DBIP").Split('\\')[0].Trim();
+            string host = readini("DB", "DBIP").Split('\\', ',')[0].Trim();
             if (host == "" || host == "." || host == "(local)" || string.Equals(host, Environment.MachineName, StringComparison.OrdinalIgnoreCase))
                 return true;
             try

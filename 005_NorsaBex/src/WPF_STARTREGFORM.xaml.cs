@@ -120,7 +120,7 @@ namespace NorsaBex
             {
                 // This check runs synchronously on the UI thread, so the window does not respond
                 // until it returns.
-                if (!Helper.ActiviationHelper.IsInternetConnected("activation-server.example", 15000))
+                if (!Helper.ActiviationHelper.IsInternetConnected())
                 {
                     new F_BAS_MESSAGE("Done", "Please turn on your internet connection Or try again").ShowDialog();
                     return;
@@ -168,7 +168,7 @@ namespace NorsaBex
 
                 // Running the check on the thread pool keeps the dispatcher free, so the progress
                 // thread's Invoke calls can update the bar.
-                if (await Task.Run(() => !Helper.ActiviationHelper.IsInternetConnected("activation-server.example", 15000)))
+                if (await Task.Run(() => !Helper.ActiviationHelper.IsInternetConnected()))
                 {
                     StopLoading();
                     new F_BAS_MESSAGE("Done", "Please turn on your internet connection Or try again").ShowDialog();

@@ -10,6 +10,7 @@
 //   precidia:   CCSALE, CCREFUND, CCVOID, CCADJUSTTIP, BATCHSUMMARY, BATCHCLOSE, to the terminal stand-in at --host:--port
 //               (stubs/Gateways started with --precidia PORT)
 using System;
+using System.Xml.Linq;
 using PrinoLix;
 
 namespace Payments
@@ -57,6 +58,13 @@ namespace Payments
                                 : step == "BatchSummary" ? datacap.GetBatchSummary(ci) : step == "BatchClose" ? datacap.CloseBatch(ci) : datacap.ClearBatch(ci);
                             Console.WriteLine(step + ": " + xml);
                             ok &= xml.Contains("<CmdStatus>Success</CmdStatus>");
+                            XElement summary = step == "BatchSummary" ? XElement.Parse(xml).Element("BatchSummary") : null;
+                            if (summary != null)
+                            {
+                                ci.BatchNo = (string)summary.Element("BatchNo");
+                                ci.BatchItemCount = (string)summary.Element("BatchItemCount");
+                                ci.NetBatchTotal = (string)summary.Element("NetBatchTotal");
+                            }
                             continue;
                         }
                         r = datacap.ProcessTransaction(ci, out xml);
@@ -65,7 +73,8 @@ namespace Payments
                     case "datacapemv":
                         r = step == "EMVPadReset" ? emv.ResetDevice(ci, out xml) : step == "BatchSummary" ? emv.GetBatchSummary(ci, out xml)
                             : step == "BatchClose" ? emv.CloseBatch(ci, out xml) : emv.ProcessEMVTran(ci, out xml);
-                        ok &= r.ResultCode == (step == "ServerVersion" ? "500000" : "000000");
+                        bool admin = step.StartsWith("Batch") || step == "EMVPadReset" || step == "EMVParamDownload" || step == "ServerVersion";
+                        ok &= r.ResultCode == (step == "ServerVersion" ? "500000" : "000000") && r.CmdStatus == (admin ? "Success" : "Approved");
                         if (step == "BatchSummary")
                         {
                             // The summary's NetBatchTotal comes back as BatchTotalAmount; the close sends it as NetBatchTotal.

@@ -1,6 +1,6 @@
 // Stand-in for CSCore, the audio library (decoders, WASAPI/DirectSound output, Core Audio device list): a plain stand-in
-// with the members DorneVan calls. There is no sound device here: no output is supported, no endpoint is listed, and a
-// source only holds the file or stream it was opened on.
+// with the members DorneVan calls. There is no sound device here: one output endpoint is listed, its WASAPI output plays
+// nothing, and a source only holds the file or stream it was opened on.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -56,13 +56,14 @@ namespace CSCore.CoreAudioAPI
 
     public class MMDevice
     {
+        internal MMDevice(string deviceID, string friendlyName) { DeviceID = deviceID; FriendlyName = friendlyName; }
         public string DeviceID { get; }
         public string FriendlyName { get; }
     }
 
     public class MMDeviceCollection : IEnumerable<MMDevice>, IDisposable
     {
-        readonly List<MMDevice> _devices = new List<MMDevice>();
+        readonly List<MMDevice> _devices = new List<MMDevice> { new MMDevice("{0.0.0.00000000}.{stand-in}", "Stand-in output (no sound)") };
         public IEnumerator<MMDevice> GetEnumerator() => _devices.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
         public void Dispose() { }
@@ -71,7 +72,7 @@ namespace CSCore.CoreAudioAPI
     public class MMDeviceEnumerator : IDisposable
     {
         /// <summary>
-        /// No audio endpoint exists here, so the list is empty.
+        /// The one stand-in endpoint.
         /// </summary>
         public MMDeviceCollection EnumAudioEndpoints(DataFlow dataFlow, DeviceState stateMask) => new MMDeviceCollection();
         public void Dispose() { }
@@ -106,10 +107,7 @@ namespace CSCore.SoundOut
 
     public class WasapiOut : SoundOutBase
     {
-        /// <summary>
-        /// There is no WASAPI here.
-        /// </summary>
-        public static bool IsSupportedOnCurrentPlatform => false;
+        public static bool IsSupportedOnCurrentPlatform => true;
         public CSCore.CoreAudioAPI.MMDevice Device { get; set; }
     }
 

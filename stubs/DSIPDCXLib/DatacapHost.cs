@@ -84,10 +84,9 @@ namespace Datacap
             string merchant = v("MerchantID");
             XElement summary = Totals(merchant);
             decimal sent;
-            // Totals that the request carries must match the batch held here; empty ones are not compared.
-            if ((v("BatchNo") != "" && v("BatchNo") != (string)summary.Element("BatchNo"))
-                || (v("BatchItemCount") != "" && v("BatchItemCount") != (string)summary.Element("BatchItemCount"))
-                || (v("NetBatchTotal") != "" && (!Amount(v("NetBatchTotal"), out sent) || sent != (decimal)summary.Element("NetBatchTotal"))))
+            // The totals of the request must be there and match the batch held here.
+            if (v("BatchNo") != (string)summary.Element("BatchNo") || v("BatchItemCount") != (string)summary.Element("BatchItemCount")
+                || v("NetBatchTotal") == "" || !Amount(v("NetBatchTotal"), out sent) || sent != (decimal)summary.Element("NetBatchTotal"))
                 return Reply("Error", "003327", "BATCH TOTALS MISMATCH", v("SequenceNo"), summary);
             batches[merchant].Clear();
             batchNos[merchant]++;

@@ -148,7 +148,7 @@ namespace Gateways
             return sum % 10 == 0;
         }
 
-        static string Brand(string card)
+        internal static string Brand(string card)
         {
             switch (card.Length > 0 ? card[0] : ' ')
             {

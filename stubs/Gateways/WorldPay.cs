@@ -67,7 +67,7 @@ namespace Gateways
                 Typed("merchantordernumber", "string", f("merchantordernumber")));
             if (refusal == null)
                 result.Add(Typed("historyid", "string", entry.HistoryId), Typed("orderid", "string", entry.OrderId),
-                    Typed("authcode", "string", entry.HistoryId.PadLeft(6, '0')), Typed("paytype", "string", "Visa"),
+                    Typed("authcode", "string", entry.HistoryId.PadLeft(6, '0')), Typed("paytype", "string", Precidia.Brand(entry.Card)),
                     Typed("last4digits", "string", entry.Card.Substring(Math.Max(0, entry.Card.Length - 4))));
             return Envelope(new XAttribute(SoapEnv + "encodingStyle", SoapEnc.NamespaceName),
                 new XElement(Service + (entry.Kind + "Response"), new XAttribute(XNamespace.Xmlns + "ns1", Service.NamespaceName),

@@ -86,7 +86,7 @@ namespace DorneVan.Handler
 
         /// <summary>
         /// The board: the open checks (not picked up) with their items of this display's categories, of the order types
-        /// and tables chosen in Options, oldest first unless the latest come first; or, with a filter, that one check in
+        /// and tables chosen in Options, oldest first (the view puts each page's latest first when so chosen); or, with a filter, that one check in
         /// any state. The states that time decides are set for localTime. Done and picked up, when set on a check or an
         /// item, are written back.
         /// </summary>
@@ -149,8 +149,6 @@ ORDER BY H.ORDER_TIME, H.SALE_DATE, H.CHECK_NO, D.LNO, D.SNO",
             }
             // A check with only sub-items of this display's categories.
             orders.RemoveAll(o => o.Items.Count == 0);
-            if (Settings.Default.sortMethod != 0)
-                orders.Reverse();
 
             foreach (var o in orders)
             {
@@ -248,10 +246,13 @@ ORDER BY H.ORDER_TIME, H.SALE_DATE, H.CHECK_NO, D.LNO, D.SNO",
         private static bool IsWritten(OrderStatusEnum status) => status == OrderStatusEnum.Done || status == OrderStatusEnum.PickedUp;
 
         /// <summary>
-        /// Done and picked up, of an item or (reported by its parent) of a sub-item.
+        /// Done and picked up, of an item or (reported by its parent) of a sub-item, are written. A change of an item
+        /// queues the notification of the same number for its check; a sub-item's only follows its parent's.
         /// </summary>
         private void WriteItemStatus(OrderItem item, OrderStatusEnum status)
         {
+            if (item.Sno == "0")
+                QueueNotefications(new List<Tuple<Order, NoteficationType>> { Tuple.Create(item.Order, (NoteficationType)(int)status) });
             if (IsWritten(status))
                 Execute("UPDATE ORDER_KDS_D SET ITEM_STATUS = @status WHERE SALE_DATE = @date AND CHECK_NO = @check AND LNO = @lno AND SNO = @sno",
                     P("@status", (int)status), P("@date", item.SaleDate), P("@check", item.CheckNo), P("@lno", int.Parse(item.Lno)), P("@sno", int.Parse(item.Sno)));

@@ -402,30 +402,22 @@ namespace DorneVan.ViewModels
 
         private void OnFilter(object obj)
         {
-            try
+            var ctrl = new KeyBoardForm("Enter Check Number",false);
+            var result = ctrl.ShowDialog();
+            // A cancelled or closed dialog leaves the current toggle and filter unchanged.
+            if (result != true)
             {
-                var ctrl = new KeyBoardForm("Enter Check Number",false);
-                var result = ctrl.ShowDialog();
-                // A cancelled or closed dialog leaves the current toggle and filter unchanged.
-                if (result != true)
-                {
-                    return;
-                }
-                OnDisableAllToggles?.Invoke();
-                CurrentToggle = ToggleStatus.Filter;
-                _filterData = new FilterClass
-                {
-                    OrderNumber = ctrl.Result
-                };
+                return;
+            }
+            OnDisableAllToggles?.Invoke();
+            CurrentToggle = ToggleStatus.Filter;
+            _filterData = new FilterClass
+            {
+                OrderNumber = ctrl.Result
+            };
 
-                // The filter argument is read before the query's first await, so clearing
-                // _filterData in the finally block below does not affect this query.
-                LoadOrdersCurrentPage(doQuery: true);
-            }
-            finally
-            {
-                _filterData = null;
-            }
+            // The filter stays for the reloads that follow while the Filter toggle is chosen.
+            LoadOrdersCurrentPage(doQuery: true);
         }
 
         public class FilterClass

@@ -628,7 +628,6 @@ namespace NorsaBex.Helper
             store.AppendLine($"UPDATE BAS_D SET FILED16 = N'{pdata.agentReseller?.Replace("'", "''")}' WHERE BASH_CODE = 'CF' AND BASD_CODE = '100'");
             store.AppendLine($"UPDATE BAS_D SET FILED17 = N'{pdata.agentName?.Replace("'", "''")}' WHERE BASH_CODE = 'CF' AND BASD_CODE = '100'");
             store.AppendLine($"UPDATE BAS_D SET FILED18 = N'{pdata.agentPhone?.Replace("'", "''")}' WHERE BASH_CODE = 'CF' AND BASD_CODE = '100'");
-            store.AppendLine($"UPDATE BAS_D SET FILED19 = N'{pdata.agentEmail?.Replace("'", "''")}' WHERE BASH_CODE = 'CF' AND BASD_CODE = '100'");
 
             // All statements go to the database as one newline-separated batch.
             ExecuteDatabaseQueryDelegate(store.ToString());

@@ -89,6 +89,7 @@ namespace Enterprise.Tests.ZENMETORUtil
                 Raise(ok, "OnClick", EventArgs.Empty);
                 Assert.Equal(DialogResult.OK, env.DialogResult);
                 Assert.Equal(new[] { "KOR", db.Sql.DataSource }, new[] { clsUtil.readini("LOCALE", "LANG"), clsUtil.readini("DB", "DBIP") });
+                Assert.True(clsUtil.IsDeviceServer());
                 Assert.Equal(0, clsDBProcess.OpenDB());
             }
         }
@@ -268,7 +269,10 @@ namespace Enterprise.Tests.ZENMETORUtil
             var card = new CardParser();
             Assert.Equal(6, card.ParseAllTracks("%B4111111111111111^DOE/JOHN^2512101000?;4111111111111111=25121010000?;011234567890=1234?"));
             Assert.Equal(new[] { "4111111111111111", "DOE/JOHN", "1225" }, new[] { card.PAN, card.AccountHolderName, card.ExpDate });
-            Assert.StartsWith(";", card.Track3);
+            Assert.Equal(";011234567890=1234?", card.Track3);
+            var twoTracks = new CardParser();
+            Assert.Equal(3, twoTracks.ParseAllTracks("%B4111111111111111^DOE/JOHN^2512101000?;4111111111111111=25121010000?"));
+            Assert.Equal("", twoTracks.Track3);
             string code = "";
             Assert.Equal("AMEX", card.numtocomp("378282246310005", ref code));
             Assert.Equal("CP102", code);

@@ -110,7 +110,8 @@ namespace Enterprise.Tests.DorneVan
             KdsSettings.Default.sortMethod = 1;
             board = Board();
             Assert.DoesNotContain(board, o => o.OrderNo == prefix + "takeout");
-            Assert.Equal(prefix + "delivery", board.First().OrderNo);
+            // Latest first: the view puts each card of a page in front (AddToOrderView), so the query keeps oldest first.
+            Assert.Equal(prefix + "0", board.First().OrderNo);
         }
 
         [Fact]
@@ -144,6 +145,7 @@ namespace Enterprise.Tests.DorneVan
                     item.ItemStatus = state;
             };
             done(OrderStatusEnum.Done);
+            Assert.Equal(new[] { check + " Done" }, queued.Select(n => n.Item1.OrderNo + " " + n.Item2));
             var read = Board().Single();
             Assert.Equal(OrderStatusEnum.Done, read.OrderStatus);
             Assert.Equal(new[] { OrderStatusEnum.Done, OrderStatusEnum.Cancelled }, read.Items.Select(i => i.ItemStatus).ToArray());
@@ -151,6 +153,7 @@ namespace Enterprise.Tests.DorneVan
             Assert.True(ToggleStatus.Done.IsToggleMatchOrderStatus(read));
 
             done(OrderStatusEnum.PickedUp);
+            Assert.Equal(new[] { check + " Done", check + " PickedUp" }, queued.Select(n => n.Item1.OrderNo + " " + n.Item2));
             Assert.Empty(Board());
             read = Board(check).Single();
             Assert.Equal(OrderStatusEnum.PickedUp, read.Items[0].SubItems.Single().ItemStatus);
@@ -243,9 +246,11 @@ namespace Enterprise.Tests.DorneVan
         static string Invariant(object value) => Convert.ToDecimal(value).ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         [Fact]
-        public void NewAndChangedChecks_QueueTheirNotifications()
+        public void NewAndChangedChecks_AndTimedItems_QueueTheirNotifications()
         {
             AddCheckWithLine(group + "-1", 10);
+            AddCheck(group + "-0", 5);
+            AddLine(group + "-0", 1, minutesAgo: 5, min: 10, max: 20);
             Board();
             Assert.Empty(queued);   // the checks found at start are not announced
 
@@ -258,6 +263,10 @@ namespace Enterprise.Tests.DorneVan
             Board();
             Board();
             Assert.Equal(new[] { group + "-1 KMemoAdeed" }, queued.Select(n => n.Item1.OrderNo + " " + n.Item2));
+
+            queued.Clear();
+            Board().Single(o => o.OrderNo == group + "-0").Items[0].DetermineItemStatusByTime(now.AddMinutes(6));   // the order timer's tick
+            Assert.Equal(new[] { group + "-0 MinReached" }, queued.Select(n => n.Item1.OrderNo + " " + n.Item2));
         }
 
         [Fact]

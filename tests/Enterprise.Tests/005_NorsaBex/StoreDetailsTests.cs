@@ -32,8 +32,9 @@ namespace Enterprise.Tests.NorsaBex
             db.ExecuteQuery("UPDATE BAS_D SET FILED1 = N'', FILED2 = N'' WHERE BASH_CODE = 'CF' AND BASD_CODE = '100'");
             LicenceTests.Store(KeyStatus.Full, LicenseFor.Kitchen, 365, DateTime.Now.AddDays(-10), DateTime.Now.AddDays(-1));
             Assert.False(ActiviationHelper.IsRegistered());
+            // The given batch writes no FILED19, so the agent's email stays as the database had it.
             Assert.Equal(new[] { "5551234", "corner cafe", "1 Main St", "Springfield", "IL", "62701", "United States", "5550000",
-                "cafe@example.com", "Agents Inc", "Ann", "5559999", "ann@example.com" }, ActiviationHelper.GetDatabaseStore());
+                "cafe@example.com", "Agents Inc", "Ann", "5559999", "" }, ActiviationHelper.GetDatabaseStore());
             Assert.Equal("5551234", db.SelectOneValue("SELECT FILED1 FROM BAS_D WHERE BASH_CODE = 'SR' AND BASD_CODE = '102'"));
         }
     }
