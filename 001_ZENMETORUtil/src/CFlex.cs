@@ -108,7 +108,7 @@ namespace ZENMETOR.Util
                             break;
 
                         case E_FLAG.NOUSE:
-                            obj = E_FLAG.UPDATE;
+                            obj = E_FLAG.INSERT;
                             break;
 
                         default:

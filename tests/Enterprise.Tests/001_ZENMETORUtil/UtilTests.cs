@@ -118,6 +118,8 @@ namespace Enterprise.Tests.ZENMETORUtil
                 CFlex.Gs_Flex_Set(grid, 1, 0, CFlex.E_FLAG.INSERT);
                 CFlex.Gs_Flex_Set(grid, 1, 0, CFlex.E_FLAG.DELETE);
                 Assert.Equal(CFlex.E_FLAG.NOUSE, CFlex.Gf_Get_FlexEnum(grid[1, 0]));
+                CFlex.Gs_Flex_Set(grid, 1, 0, CFlex.E_FLAG.UPDATE);
+                Assert.Equal(CFlex.E_FLAG.INSERT, CFlex.Gf_Get_FlexEnum(grid[1, 0]));
 
                 var states = new List<CFlex.E_FLAG>();
                 foreach (var edit in new[] { CFlex.E_FLAG.LOADED, CFlex.E_FLAG.UPDATE, CFlex.E_FLAG.DELETE, CFlex.E_FLAG.INSERT })
