@@ -111,6 +111,7 @@ namespace ZENMETOR.Util
             G_Mbb = MsgBtn.OK;
             this.fontsize = 14f;
             this.FN_MsgBoxBtn();
+            lbMsg.Text = G_Msg;
         }
 
         // 출력메세지, 버튼 1개의 메시지 박스
@@ -171,6 +172,7 @@ namespace ZENMETOR.Util
             this.fontsize = 14f;
             this.FN_MsgBoxBtn();
             this.FN_Custum_Msg(Ok_Msg);
+            lbMsg.Text = G_Msg;
         }
 
         // 출력메세지, 버튼 2개의 메시지 박스
@@ -241,6 +243,7 @@ namespace ZENMETOR.Util
             this.fontsize = 14f;
             this.FN_MsgBoxBtn();
             this.FN_Custum_Msg(Yes_Msg, No_Msg);
+            lbMsg.Text = G_Msg;
         }
 
         // 출력메세지, 버튼 3개의 메시지 박스
@@ -319,6 +322,7 @@ namespace ZENMETOR.Util
             this.fontsize = 14f;
             this.FN_MsgBoxBtn();
             this.FN_Custum_Msg(Yes_Msg, No_Msg, Cancel_Msg);
+            lbMsg.Text = G_Msg;
         }
 
 
@@ -384,6 +388,7 @@ namespace ZENMETOR.Util
             G_Mbb = M_Mbb;
             this.fontsize = 14f;
             this.FN_MsgBoxBtn();
+            lbMsg.Text = G_Msg;
         }
 
         #endregion
@@ -404,8 +409,8 @@ namespace ZENMETOR.Util
 
         #region 이벤트(message box가 시작될때 한번)
         /// <summary>
-        /// The message text reaches lbMsg only here, so G_Msg has to be set before the form is
-        /// first shown.
+        /// The message text reaches lbMsg here and in each F_BAS_MESSAGE_Init, so G_Msg
+        /// has to be set before the form is first shown.
         /// </summary>
         private void F_BAS_MESSAGE_Load(object sender, EventArgs e)              // 클래스 구성때 불러온다...
         {
