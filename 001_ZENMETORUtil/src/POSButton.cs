@@ -112,26 +112,30 @@ namespace ZENMETOR.Util
         }
 
         /// <summary>
-        /// The mouse and focus overrides do not call the base methods. Only Invalidate runs, so a
+        /// The mouse and focus overrides call the base methods. Invalidate then runs, so a
         /// repaint happens on each transition.
         /// </summary>
         protected override void OnMouseEnter(EventArgs e)
         {
+            base.OnMouseEnter(e);
             Invalidate();
         }
 
         protected override void OnMouseLeave(EventArgs e)
         {
+            base.OnMouseLeave(e);
             Invalidate();
         }
 
         protected override void OnMouseHover(EventArgs e)
         {
+            base.OnMouseHover(e);
             Invalidate();
         }
 
         protected override void OnEnter(EventArgs e)
         {
+            base.OnEnter(e);
             Invalidate();
         }
 
