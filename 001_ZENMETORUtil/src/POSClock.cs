@@ -56,6 +56,11 @@ namespace ZENMETOR.Util
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                tmr.Stop();
+                tmr.Dispose();
+            }
             base.Dispose(disposing);
         }
 
