@@ -21,6 +21,14 @@ namespace ZENMETOR.Util
 
         private bool m_bChecked = false;
 
+        private bool m_bUseImage = true;
+
+        private bool m_bUseText = true;
+
+        private bool m_bUseText0 = true;
+
+        private bool m_bUseText1 = true;
+
         private Image m_imgUnCheckedImage = null;
 
         private Image m_imgCheckedImage = null;
@@ -269,10 +277,11 @@ namespace ZENMETOR.Util
         [Category("POSProperty"), Description("Image Panel »ç¿ë ¿©ºÎ¸¦ ÁöÁ¤ÇÑ´Ù.")]
         public bool UseImage
         {
-            // Visible reads false while any parent is hidden. Before the control is shown this
-            // returns false, and SetControlSize treats the panel as absent.
-            get { return pnlImage.Visible; }
+            // Visible reads false while any parent is hidden, so the requested state is kept in a
+            // field and SetControlSize lays out from that.
+            get { return m_bUseImage; }
             set {
+                m_bUseImage = value;
                 pnlImage.Visible = value;
                 SetControlSize();
             }
@@ -284,8 +293,9 @@ namespace ZENMETOR.Util
         [Category("POSProperty"), Description("Text Panel »ç¿ë ¿©ºÎ¸¦ ÁöÁ¤ÇÑ´Ù.")]
         public bool UseText
         {
-            get { return pnlText.Visible; }
+            get { return m_bUseText; }
             set {
+                m_bUseText = value;
                 pnlText.Visible = value;
                 SetControlSize();
             }
@@ -297,8 +307,9 @@ namespace ZENMETOR.Util
         [Category("POSProperty"), Description("Text0ÀÇ »ç¿ë¿©ºÎ¸¦ ÁöÁ¤ÇÑ´Ù.")]
         public bool UseText0
         {
-            get { return lblText0.Visible; }
+            get { return m_bUseText0; }
             set {
+                m_bUseText0 = value;
                 lblText0.Visible = value;
                 SetControlSize();
             }
@@ -310,9 +321,10 @@ namespace ZENMETOR.Util
         [Category("POSProperty"), Description("Text1ÀÇ »ç¿ë¿©ºÎ¸¦ ÁöÁ¤ÇÑ´Ù.")]
         public bool UseText1
         {
-            get { return lblText1.Visible; }
+            get { return m_bUseText1; }
             set
             {
+                m_bUseText1 = value;
                 lblText1.Visible = value;
                 SetControlSize();
             }
@@ -507,11 +519,12 @@ namespace ZENMETOR.Util
             // panel goes under the image and takes the rest. With the designer sizes, a view 144
             // high and an image 73 high put the text at y 73 with height 71. With neither panel
             // visible nothing moves.
-            if(pnlImage.Visible && pnlText.Visible)
+            if(m_bUseImage && m_bUseText)
             {
                 if (pnlImage.Size == pnlView.Size)
                 {
                         pnlImage.Height = pnlView.Height - pnlText.Height;
+                        pnlText.Location = new Point(pnlImage.Location.X, pnlImage.Height);
                 }
                 else
                 {
@@ -521,19 +534,23 @@ namespace ZENMETOR.Util
                     pnlText.Height = pnlView.Height - pnlImage.Height;
                 }
             }
-            else if(pnlImage.Visible)
+            else if(m_bUseImage)
             {
+                if (pnlText.Height == pnlView.Height && pnlImage.Height < pnlView.Height)
+                    pnlText.Height = pnlView.Height - pnlImage.Height;
                 pnlImage.Height = pnlView.Height;
             }
-            else if(pnlText.Visible)
+            else if(m_bUseText)
             {
+                if (pnlImage.Height == pnlView.Height && pnlText.Height < pnlView.Height)
+                    pnlImage.Height = pnlView.Height - pnlText.Height;
                 pnlText.Height = pnlView.Height;
                 pnlText.Location = new Point(0, 0);
             }
 
-            if (pnlText.Visible)
+            if (m_bUseText)
             {
-                if (lblText0.Visible && lblText1.Visible)
+                if (m_bUseText0 && m_bUseText1)
                 {
                     // Label 0 filling the whole inner area means it was the only label shown. It
                     // then gives up room for the gap and for label 1's current height. Otherwise
@@ -543,6 +560,7 @@ namespace ZENMETOR.Util
                         lblText0.Location = m_pntTextLocation;
 
                         lblText0.Height = pnlText.Height - (m_pntTextLocation.Y * 2 + m_intTextGap + lblText1.Height);
+                        lblText1.Location = new Point(m_pntTextLocation.X, m_pntTextLocation.Y + m_intTextGap + lblText0.Height);
                     }
                     else
                     {
@@ -559,14 +577,18 @@ namespace ZENMETOR.Util
                     // values.
                     lblText0.Width = lblText1.Width = pnlText.Width - m_pntTextLocation.X * 2;
                 }
-                else if (lblText0.Visible)
+                else if (m_bUseText0)
                 {
+                    if (lblText1.Height == pnlText.Height - m_pntTextLocation.Y * 2 && lblText0.Height < lblText1.Height)
+                        lblText1.Height = pnlText.Height - (m_pntTextLocation.Y * 2 + m_intTextGap + lblText0.Height);
                     lblText0.Location = m_pntTextLocation;
                     lblText0.Width = pnlText.Width - m_pntTextLocation.X * 2;
                     lblText0.Height = pnlText.Height - m_pntTextLocation.Y * 2;
                 }
-                else if (lblText1.Visible)
+                else if (m_bUseText1)
                 {
+                    if (lblText0.Height == pnlText.Height - m_pntTextLocation.Y * 2 && lblText1.Height < lblText0.Height)
+                        lblText0.Height = pnlText.Height - (m_pntTextLocation.Y * 2 + m_intTextGap + lblText1.Height);
                     lblText1.Location = m_pntTextLocation;
                     lblText1.Width = pnlText.Width - m_pntTextLocation.X * 2;
                     lblText1.Height = pnlText.Height - m_pntTextLocation.Y * 2;
@@ -610,6 +632,8 @@ namespace ZENMETOR.Util
                 // Subscribers receive null as the second argument.
                 MouseUp(this, null);
             }
+
+            OnMouseClick();
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -63,6 +64,27 @@ namespace Enterprise.Tests.ZENMETORUtil
 
                 pad.FN_Enabled(false);
                 Assert.Equal(new[] { "btnCancel", "btnClose" }, pad.Controls.Cast<Control>().Where(c => c.Enabled).Select(c => c.Name).OrderBy(n => n));
+            }
+        }
+
+        [Fact]
+        public void MenuButton_GivesTheImagesRoomToItsText_AndTogglesOnAClick()
+        {
+            using (var form = new Form())
+            {
+                var button = new POSKButton2 { Text0_Text = "Coffee", Text1_Text = "3.50", UseChecked = true };
+                form.Controls.Add(button);
+                button.UseImage = false;   // in the form's set-up, before it is shown
+                Control view = button.Controls.Find("pnlView", true)[0], text = button.Controls.Find("pnlText", true)[0];
+                Control price = text.Controls.Find("lblText1", false)[0];
+                Assert.Equal(new Rectangle(Point.Empty, view.Size), text.Bounds);
+                Assert.Equal(text.Height - 10, price.Bottom);
+
+                var events = new List<string>();
+                button.CheckedChanged += (s, d) => events.Add("Checked " + d);
+                button.Click += (s, d) => events.Add("Click");
+                Raise(price, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Assert.Equal(new[] { "Checked True", "Click" }, events);
             }
         }
 
