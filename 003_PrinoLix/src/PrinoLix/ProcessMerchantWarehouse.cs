@@ -250,7 +250,7 @@ namespace PrinoLix
                                 // in a different order.
                                 if (reader.Name == "Status")
                                 {
-                                    while (!((reader.NodeType == XmlNodeType.EndElement)))
+                                    while (!reader.IsEmptyElement && !((reader.NodeType == XmlNodeType.EndElement)))
                                     {
                                         reader.Read();
                                         if (reader.NodeType == XmlNodeType.Text) responseResult.ResultCode = reader.Value;
@@ -259,7 +259,7 @@ namespace PrinoLix
                                 }
                                 if (reader.Name == "AmountApproved")
                                 {
-                                    while (!((reader.NodeType == XmlNodeType.EndElement)))
+                                    while (!reader.IsEmptyElement && !((reader.NodeType == XmlNodeType.EndElement)))
                                     {
                                         reader.Read();
                                         if (reader.NodeType == XmlNodeType.Text) responseResult.ApprovedAmount = reader.Value;
@@ -268,7 +268,7 @@ namespace PrinoLix
                                 }
                                 if (reader.Name == "AuthorizationCode")
                                 {
-                                    while (!((reader.NodeType == XmlNodeType.EndElement)))
+                                    while (!reader.IsEmptyElement && !((reader.NodeType == XmlNodeType.EndElement)))
                                     {
                                         reader.Read();
                                         if (reader.NodeType == XmlNodeType.Text) responseResult.AuthCode = reader.Value;
@@ -277,7 +277,7 @@ namespace PrinoLix
                                 }
                                 if (reader.Name == "Cardholder")
                                 {
-                                    while (!((reader.NodeType == XmlNodeType.EndElement)))
+                                    while (!reader.IsEmptyElement && !((reader.NodeType == XmlNodeType.EndElement)))
                                     {
                                         reader.Read();
                                         if (reader.NodeType == XmlNodeType.Text) responseResult.Cardholder = reader.Value;
@@ -286,7 +286,7 @@ namespace PrinoLix
                                 }
                                 if (reader.Name == "AccountNumber")
                                 {
-                                    while (!((reader.NodeType == XmlNodeType.EndElement)))
+                                    while (!reader.IsEmptyElement && !((reader.NodeType == XmlNodeType.EndElement)))
                                     {
                                         reader.Read();
                                         if (reader.NodeType == XmlNodeType.Text) responseResult.CardNumber = reader.Value;
@@ -295,7 +295,7 @@ namespace PrinoLix
                                 }
                                 if (reader.Name == "PaymentType")
                                 {
-                                    while (!((reader.NodeType == XmlNodeType.EndElement)))
+                                    while (!reader.IsEmptyElement && !((reader.NodeType == XmlNodeType.EndElement)))
                                     {
                                         reader.Read();
                                         if (reader.NodeType == XmlNodeType.Text) responseResult.CardType = reader.Value;
@@ -304,7 +304,7 @@ namespace PrinoLix
                                 }
                                 if (reader.Name == "EntryMode")
                                 {
-                                    while (!((reader.NodeType == XmlNodeType.EndElement)))
+                                    while (!reader.IsEmptyElement && !((reader.NodeType == XmlNodeType.EndElement)))
                                     {
                                         reader.Read();
                                         if (reader.NodeType == XmlNodeType.Text) responseResult.EntryMode = reader.Value;
@@ -340,7 +340,7 @@ namespace PrinoLix
                                 }
                                 if (reader.Name == "Token")
                                 {
-                                    while (!((reader.NodeType == XmlNodeType.EndElement)))
+                                    while (!reader.IsEmptyElement && !((reader.NodeType == XmlNodeType.EndElement)))
                                     {
                                         reader.Read();
                                         if (reader.NodeType == XmlNodeType.Text) responseResult.RefNum = reader.Value;
@@ -350,7 +350,7 @@ namespace PrinoLix
                                 }
                                 if (reader.Name == "TransactionDate")
                                 {
-                                    while (!((reader.NodeType == XmlNodeType.EndElement)))
+                                    while (!reader.IsEmptyElement && !((reader.NodeType == XmlNodeType.EndElement)))
                                     {
                                         reader.Read();
                                         if (reader.NodeType == XmlNodeType.Text) responseResult.Timestamp = reader.Value;
@@ -360,7 +360,7 @@ namespace PrinoLix
                                 }
                                 if (reader.Name == "TransactionType")
                                 {
-                                    while (!((reader.NodeType == XmlNodeType.EndElement)))
+                                    while (!reader.IsEmptyElement && !((reader.NodeType == XmlNodeType.EndElement)))
                                     {
                                         reader.Read();
                                         if (reader.NodeType == XmlNodeType.Text) responseResult.TransactionType = reader.Value;
@@ -370,7 +370,7 @@ namespace PrinoLix
                                 }
                                 if (reader.Name == "ResponseType")
                                 {
-                                    while (!((reader.NodeType == XmlNodeType.EndElement)))
+                                    while (!reader.IsEmptyElement && !((reader.NodeType == XmlNodeType.EndElement)))
                                     {
                                         reader.Read();
                                         if (reader.NodeType == XmlNodeType.Text) responseResult.ResponseType = reader.Value;
@@ -379,7 +379,7 @@ namespace PrinoLix
                                 }
                                 if (reader.Name == "ValidationKey")
                                 {
-                                    while (!((reader.NodeType == XmlNodeType.EndElement)))
+                                    while (!reader.IsEmptyElement && !((reader.NodeType == XmlNodeType.EndElement)))
                                     {
                                         reader.Read();
                                         if (reader.NodeType == XmlNodeType.Text) responseResult.ValidationKey_Res = reader.Value;
@@ -388,35 +388,32 @@ namespace PrinoLix
                                 }
                                 // AdditionalParameters is walked with nested loops for
                                 // SignatureData and AmountDetails. Any other child is read past
-                                // without being stored, but an empty element here could stop the
-                                // outer loop early because the next end tag seen may belong to the
-                                // parent.
-                                if (reader.Name == "AdditionalParameters")
+                                // without being stored.
+                                if (reader.Name == "AdditionalParameters" && !reader.IsEmptyElement)
                                 {
                                     while (!((reader.NodeType == XmlNodeType.EndElement)))
                                     {
                                         reader.Read();
                                         if (reader.Name == "SignatureData")
                                         {
-                                            while (!((reader.NodeType == XmlNodeType.EndElement)))
+                                            while (!reader.IsEmptyElement && !((reader.NodeType == XmlNodeType.EndElement)))
                                             {
                                                 reader.Read();
                                                 if (reader.NodeType == XmlNodeType.Text) responseResult.SignatureData = reader.Value;
                                             }
                                             reader.Read();
                                         }
-                                        // AmountDetails has its own inner loop; the trailing Read
-                                        // at the bottom of that loop advances past whichever end
-                                        // tag the previous child left the reader on, so each
-                                        // iteration begins at the next child.
-                                        if (reader.Name == "AmountDetails")
+                                        // AmountDetails has its own inner loop; each child block
+                                        // reads past its own end tag, so the Read at the top of
+                                        // that loop moves on to the next child.
+                                        if (reader.Name == "AmountDetails" && !reader.IsEmptyElement)
                                         {
                                             while (!((reader.NodeType == XmlNodeType.EndElement)))
                                             {
                                                 reader.Read();
                                                 if (reader.Name == "UserTip")
                                                 {
-                                                    while (!((reader.NodeType == XmlNodeType.EndElement)))
+                                                    while (!reader.IsEmptyElement && !((reader.NodeType == XmlNodeType.EndElement)))
                                                     {
                                                         reader.Read();
                                                         if (reader.NodeType == XmlNodeType.Text) responseResult.UserTip = reader.Value;
@@ -425,7 +422,7 @@ namespace PrinoLix
                                                 }
                                                 if (reader.Name == "Cashback")
                                                 {
-                                                    while (!((reader.NodeType == XmlNodeType.EndElement)))
+                                                    while (!reader.IsEmptyElement && !((reader.NodeType == XmlNodeType.EndElement)))
                                                     {
                                                         reader.Read();
                                                         if (reader.NodeType == XmlNodeType.Text) responseResult.Cashback = reader.Value;
@@ -434,7 +431,7 @@ namespace PrinoLix
                                                 }
                                                 if (reader.Name == "Donation")
                                                 {
-                                                    while (!((reader.NodeType == XmlNodeType.EndElement)))
+                                                    while (!reader.IsEmptyElement && !((reader.NodeType == XmlNodeType.EndElement)))
                                                     {
                                                         reader.Read();
                                                         if (reader.NodeType == XmlNodeType.Text) responseResult.Donation = reader.Value;
@@ -443,17 +440,13 @@ namespace PrinoLix
                                                 }
                                                 if (reader.Name == "Surcharge")
                                                 {
-                                                    while (!((reader.NodeType == XmlNodeType.EndElement)))
+                                                    while (!reader.IsEmptyElement && !((reader.NodeType == XmlNodeType.EndElement)))
                                                     {
                                                         reader.Read();
                                                         if (reader.NodeType == XmlNodeType.Text) responseResult.Surcharge = reader.Value;
                                                     }
                                                     reader.Read();
                                                 }
-                                                // Without this Read the loop would stop at the end
-                                                // tag of the last amount child instead of reaching
-                                                // AmountDetails' own closing tag.
-                                                reader.Read();
                                             }
                                         }
                                     }
@@ -492,7 +485,7 @@ namespace PrinoLix
                                 reader.Read();
                                 if (reader.Name == "Status")
                                 {
-                                    while (!((reader.NodeType == XmlNodeType.EndElement)))
+                                    while (!reader.IsEmptyElement && !((reader.NodeType == XmlNodeType.EndElement)))
                                     {
                                         reader.Read();
                                         if (reader.NodeType == XmlNodeType.Text) responseResult.ResultCode = reader.Value;
@@ -501,7 +494,7 @@ namespace PrinoLix
                                 }
                                 if (reader.Name == "ResponseMessage")
                                 {
-                                    while (!((reader.NodeType == XmlNodeType.EndElement)))
+                                    while (!reader.IsEmptyElement && !((reader.NodeType == XmlNodeType.EndElement)))
                                     {
                                         reader.Read();
                                         if (reader.NodeType == XmlNodeType.Text) responseResult.ResponseMessage = reader.Value;
@@ -509,7 +502,7 @@ namespace PrinoLix
                                     reader.Read();
                                 }
 
-                                if (reader.Name == "AdditionalParameters")
+                                if (reader.Name == "AdditionalParameters" && !reader.IsEmptyElement)
                                 {
                                     while (!((reader.NodeType == XmlNodeType.EndElement)))
                                     {

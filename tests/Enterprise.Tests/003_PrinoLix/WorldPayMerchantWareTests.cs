@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
+using System.Net;
+using System.Text;
 using System.Threading;
 using PrinoLix;
 using Xunit;
@@ -115,6 +117,37 @@ namespace Enterprise.Tests.PrinoLix
             Assert.Equal(sale.ValidationKey_Req, sale.ValidationKey_Res);
             Assert.False(string.IsNullOrEmpty(sale.RefNum));
             Assert.Equal("0.00", sale.Surcharge);
+        }
+
+        [Fact]
+        public void MerchantWareSale_ReadsAnIndentedDeclineWithEmptyFields()
+        {
+            // A terminal of its own, which declines with an empty authorization code and indents its reply.
+            string reply = "<TransactionResult>\n  <Status>DECLINED</Status>\n  <AuthorizationCode />\n  <Cardholder>JANE DOE</Cardholder>\n"
+                + "  <AdditionalParameters>\n    <SignatureData />\n    <AmountDetails>\n      <UserTip>1.00</UserTip>\n      <Cashback>2.00</Cashback>\n"
+                + "    </AmountDetails>\n  </AdditionalParameters>\n</TransactionResult>";
+            int port = StandIn.FreePort();
+            var terminal = new HttpListener();
+            terminal.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            terminal.Start();
+            var server = new Thread(() =>
+            {
+                HttpListenerContext ctx = terminal.GetContext();
+                byte[] body = Encoding.UTF8.GetBytes(reply);
+                ctx.Response.OutputStream.Write(body, 0, body.Length);
+                ctx.Response.Close();
+            });
+            server.Start();
+            CardInfo card = Merchant("SALE", "12.50");
+            card.IP = "127.0.0.1";
+            card.Port = port.ToString();
+
+            ResponseResult sale = new ProcessMerchantWarehouse().ProcessTransaction(card);
+
+            server.Join();
+            terminal.Close();
+            Assert.Equal(new[] { "DECLINED", null, "JANE DOE", null, "1.00", "2.00" },
+                new[] { sale.ResultCode, sale.AuthCode, sale.Cardholder, sale.SignatureData, sale.UserTip, sale.Cashback });
         }
 
         [Fact]
