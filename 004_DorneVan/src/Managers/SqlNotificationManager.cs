@@ -23,6 +23,7 @@ namespace DorneVan.Managers
         TableChangeDetector _orderKDS_Cancel_detectorChange;
         private DateTime _lastSyncFired;
         private System.Threading.Tasks.Task _syncFiredTask;
+        private readonly object _syncLock = new object();
         private readonly Database _database;
 
         public event Action SyncEvent;
@@ -97,17 +98,33 @@ namespace DorneVan.Managers
         {
             // Each call pushes the quiet period forward; if a waiting task is already running it
             // picks up the new time, so only one task ever waits at a time.
-            _lastSyncFired = DateTime.Now;
-            if (_syncFiredTask != null && !_syncFiredTask.IsCompleted)
-                return;
-            _syncFiredTask = System.Threading.Tasks.Task.Run(async () =>
+            lock (_syncLock)
             {
-                // Polls once a second, so the event fires between 2 and about 3 seconds after the
-                // last change.
-                while ((DateTime.Now - _lastSyncFired).TotalSeconds < THRESHOLD_SYNC_WAIT_TIME_SECOND)
-                    await System.Threading.Tasks.Task.Delay(1000);
-                SyncEvent?.Invoke();
-            });
+                _lastSyncFired = DateTime.Now;
+                if (_syncFiredTask != null && !_syncFiredTask.IsCompleted)
+                    return;
+                _syncFiredTask = System.Threading.Tasks.Task.Run(async () =>
+                {
+                    while (true)
+                    {
+                        // Polls once a second, so the event fires between 2 and about 3 seconds after the
+                        // last change.
+                        while ((DateTime.Now - _lastSyncFired).TotalSeconds < THRESHOLD_SYNC_WAIT_TIME_SECOND)
+                            await System.Threading.Tasks.Task.Delay(1000);
+                        // A change that came in while SyncEvent ran sends the task round again.
+                        DateTime handled = _lastSyncFired;
+                        SyncEvent?.Invoke();
+                        lock (_syncLock)
+                        {
+                            if (_lastSyncFired == handled)
+                            {
+                                _syncFiredTask = null;
+                                return;
+                            }
+                        }
+                    }
+                });
+            }
 
         }
 

@@ -274,13 +274,26 @@ namespace Enterprise.Tests.DorneVan
         {
             var notifications = new SqlNotificationManager(data.GetRawDatabase());
             var reload = new ManualResetEventSlim();
-            notifications.SyncEvent += reload.Set;
+            var reloadAgain = new ManualResetEventSlim();
+            int reloads = 0;
+            notifications.SyncEvent += () =>
+            {
+                if (Interlocked.Increment(ref reloads) > 1)
+                {
+                    reloadAgain.Set();
+                    return;
+                }
+                reload.Set();
+                AddCheckWithLine(group + "-2", 1);   // a change while the reload still runs, seen by the next poll
+                Thread.Sleep(2500);
+            };
             notifications.StartSyncOrders();
             try
             {
                 Assert.False(reload.Wait(1500));
                 AddCheckWithLine(group + "-1", 1);
                 Assert.True(reload.Wait(8000));
+                Assert.True(reloadAgain.Wait(8000));
             }
             finally
             {
