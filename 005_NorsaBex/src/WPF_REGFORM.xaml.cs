@@ -244,7 +244,7 @@ namespace NorsaBex
             }
         private bool VaildateEmailTextbox( TextBox txtEmail )
             {
-            Regex emailRegex = new Regex( @"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$" );
+            Regex emailRegex = new Regex( @"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$" );
             Match match = emailRegex.Match( txtEmail.Text );
             if ( !match.Success )
                 {
