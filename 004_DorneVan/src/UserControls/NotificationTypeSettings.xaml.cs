@@ -80,7 +80,7 @@ namespace DorneVan.UserControls
                 // If the settings window is not open, has no selected device, or the selection is
                 // not an MMDevice, the cast or member access throws and the test falls back to an
                 // empty device ID.
-                outputDeviceID = ((CSCore.CoreAudioAPI.MMDevice)((SelectCategories)Application.Current.Windows.OfType<SelectCategories>().FirstOrDefault()).comboOutputDevice.SelectedItem).DeviceID;
+                outputDeviceID = ((CSCore.CoreAudioAPI.MMDevice)Application.Current.Windows.OfType<SelectCategories>().FirstOrDefault().comboOutputDevice.SelectedItem).DeviceID;
             }
             catch
             { }

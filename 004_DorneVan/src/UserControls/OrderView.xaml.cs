@@ -43,7 +43,7 @@ namespace DorneVan.UserControls
 
         public static readonly DependencyProperty BtnDoneContentTextProperty
             = DependencyProperty.Register("BtnDoneContentText", typeof(string), typeof(OrderView),
-                new PropertyMetadata(App.KDSManager.Type == 0 ? "Done" : "Picked Up"));
+                new PropertyMetadata(App.KDSManager.Type == Enum.KDSType.Kitchen ? "Done" : "Picked Up"));
 
         public string BtnDoneContentText
         {

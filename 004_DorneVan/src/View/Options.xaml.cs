@@ -467,9 +467,9 @@ namespace DorneVan.View
                 totalSqlStr.AppendLine($", BACK_COLOR = '{SqlText(type_NoteficationSettings.BACK_COLOR)}'");
                 totalSqlStr.AppendLine($", FONT_COLOR = '{SqlText(type_NoteficationSettings.FONT_COLOR)}'");
                 totalSqlStr.AppendLine($", FONT_SIZE = {type_NoteficationSettings.FONT_SIZE}");
-                // Only two sound types reach the database: 0 stays 0 and every other enum value is
-                // written as 1.
-                totalSqlStr.AppendLine($", SOUND_TYPE = {((int)type_NoteficationSettings.SOUND_TYPE == 0 ? 0 : 1)}");
+                // Only two sound types reach the database: Speach is written as 0 and every other
+                // sound type as 1.
+                totalSqlStr.AppendLine($", SOUND_TYPE = {(type_NoteficationSettings.SOUND_TYPE == SoundType.Speach ? 0 : 1)}");
                 totalSqlStr.AppendLine($", SPEACH_TXT = '{SqlText(type_NoteficationSettings.SPEACH_TXT)}'");
                 totalSqlStr.AppendLine($", SOUND_FILE_PATH = '{SqlText(type_NoteficationSettings.SOUND_FILE_PATH)}'");
                 totalSqlStr.AppendLine($"WHERE TYPE = {i}");

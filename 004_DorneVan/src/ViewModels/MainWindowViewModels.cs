@@ -279,10 +279,8 @@ namespace DorneVan.ViewModels
                 // paging would work on a null sequence.
                 if (doQuery || allOrders == null)
                 {
-                    var returnedOrders = await App.KDSManager.DbDataManager
+                    allOrders = await App.KDSManager.DbDataManager
                         .QueryOrders(localTime: _timer.CurrentTime, filterData: CurrentToggle==ToggleStatus.Filter ? _filterData:null );
-                    
-                    allOrders = returnedOrders;
                 }
 
                 // Filtering and paging run on the cached allOrders. Toggle and page changes pass
@@ -387,8 +385,8 @@ namespace DorneVan.ViewModels
 
         bool CanGoToNextPage(object arg)
         {
-            // Rounds up the orders remaining after the current page into whole pages. With 6 per
-            // page and 14 orders on page 1: (14 - 6 + 5) / 6 = 2. On page 3: (14 - 18 + 5) / 6 =
+            // Rounds up the orders remaining after the current page into whole pages. With 8 per
+            // page and 20 orders on page 1: (20 - 8 + 7) / 8 = 2. On page 3: (20 - 24 + 7) / 8 =
             // 0, so Next is disabled.
             NextCount = (_ordersCountInToggle - (_currentPage * MainWindow.NumberOfOrderDispaly) + MainWindow.NumberOfOrderDispaly - 1) / MainWindow.NumberOfOrderDispaly;
             return (NextCount > 0) ? true : false;
