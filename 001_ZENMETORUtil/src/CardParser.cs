@@ -434,15 +434,15 @@ namespace ZENMETOR.Util
             {
                 if (!string.IsNullOrEmpty(objData.Rows[0]["STR5"]?.ToString()))
                 {
-                    int xxGE = clsUtil.str2int32(objData.Rows[0]["STR5"]?.ToString());
+                    int trackIndex = clsUtil.str2int32(objData.Rows[0]["STR5"]?.ToString());
                     string[] strSSList = objData.Rows[0]["STR1"]?.ToString().Split('|');
                     string[] strESList = objData.Rows[0]["STR2"]?.ToString().Split('|');
                     string[] strFSList = objData.Rows[0]["STR3"]?.ToString().Split('|');
                     // When a list is too short, that setting stays unset and the getter default
                     // applies. An index of 0 or less throws here.
-                    if (strSSList.Length >= xxGE) _track2SS = strSSList[xxGE - 1].ToString();
-                    if (strESList.Length >= xxGE) _track2ES = strESList[xxGE - 1].ToString();
-                    if (strFSList.Length >= xxGE) _track2FS = strFSList[xxGE - 1].ToString();
+                    if (strSSList.Length >= trackIndex) _track2SS = strSSList[trackIndex - 1].ToString();
+                    if (strESList.Length >= trackIndex) _track2ES = strESList[trackIndex - 1].ToString();
+                    if (strFSList.Length >= trackIndex) _track2FS = strFSList[trackIndex - 1].ToString();
                 }
             }
         }

@@ -267,7 +267,7 @@ namespace ZENMETOR.Util
                     connQuery.Open();
                     cmdQuery = connQuery.CreateCommand();
                     sdaQuery = new SqlDataAdapter();
-                    cmdQuery.Connection = (SqlConnection)connQuery;
+                    cmdQuery.Connection = connQuery;
                     cmdQuery.CommandText = _strQuery;
                     // Each command gets a 30-second timeout, which is separate from the 30-second
                     // connect timeout in the connection string.
@@ -484,8 +484,7 @@ namespace ZENMETOR.Util
                     if ((dsQuery != null) && (dsQuery.Tables.Count > 0) && (dsQuery.Tables[0].Rows.Count > 0))
                     {
                         //데이타셋의 첫번째 행, 첫번째 칼럼 값을 리턴
-                        string strResult = dsQuery.Tables[0].Rows[0][0].ToString();
-                        return strResult;
+                        return dsQuery.Tables[0].Rows[0][0].ToString();
                     }
                     else
                     {
@@ -516,8 +515,7 @@ namespace ZENMETOR.Util
                     if ((dsQuery != null) && (dsQuery.Tables.Count > 0) && (dsQuery.Tables[0].Rows.Count > 0))
                     {
                         //데이타셋의 첫번째 행, 첫번째 칼럼 값을 리턴
-                        string strResult = dsQuery.Tables[0].Rows[0][0].ToString();
-                        return strResult;
+                        return dsQuery.Tables[0].Rows[0][0].ToString();
                     }
                     else
                     {
@@ -624,7 +622,7 @@ namespace ZENMETOR.Util
                     connQuery.Open();
                     cmdQuery = connQuery.CreateCommand();
                     sdaQuery = new SqlDataAdapter();
-                    cmdQuery.Connection = (SqlConnection)connQuery;
+                    cmdQuery.Connection = connQuery;
                     cmdQuery.CommandText = _strQuery;
                     cmdQuery.CommandTimeout = 30;
 
@@ -828,7 +826,7 @@ namespace ZENMETOR.Util
                     connQuery.Open();
                     // The caller's command is bound to a connection that closes when this method
                     // returns, so it must be given a new connection before it is run again.
-                    cmd.Connection = (SqlConnection)connQuery;
+                    cmd.Connection = connQuery;
                     cmd.CommandTimeout = 30;
                     // The text is kept before execution so that the catch can log it.
                     strQuery = cmd.CommandText;
@@ -887,7 +885,7 @@ namespace ZENMETOR.Util
                         // strQuery tracks the command currently running, so the log shows the one
                         // that failed.
                         strQuery = cmd.CommandText;
-                        cmd.Connection = (SqlConnection)connQuery;
+                        cmd.Connection = connQuery;
                         cmd.CommandTimeout = 30;
                         cmd.Transaction = sqlQueryTran;
                         cmd.ExecuteNonQuery();
@@ -947,7 +945,7 @@ namespace ZENMETOR.Util
                 using (SqlConnection connQuery = new SqlConnection(connString))
                 {
                     connQuery.Open();
-                    cmd.Connection = (SqlConnection)connQuery;
+                    cmd.Connection = connQuery;
                     cmd.CommandTimeout = 30;
 
                     sdaQuery.SelectCommand = cmd;
@@ -999,7 +997,7 @@ namespace ZENMETOR.Util
                 using (SqlConnection connQuery = new SqlConnection(connString))
                 {
                     connQuery.Open();
-                    cmd.Connection = (SqlConnection)connQuery;
+                    cmd.Connection = connQuery;
                     cmd.CommandTimeout = 30;
 
                     sdaQuery.SelectCommand = cmd;

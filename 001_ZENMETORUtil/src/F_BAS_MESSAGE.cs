@@ -577,11 +577,10 @@ namespace ZENMETOR.Util
             if (e.KeyCode == Keys.Return)
                 e.Handled = true;
 
-            // Key value 13 is Enter and gives OK. Key value 27 is Escape and gives Cancel, the
-            // same result as the third button.
-            if (e.KeyValue.ToString() == "13")
+            // Enter gives OK. Escape gives Cancel, the same result as the third button.
+            if (e.KeyCode == Keys.Return)
                 this.DialogResult = DialogResult.OK;
-            else if (e.KeyValue.ToString() == "27")
+            else if (e.KeyCode == Keys.Escape)
                 this.DialogResult = DialogResult.Cancel;
         }
 

@@ -289,8 +289,7 @@ namespace ZENMETOR.Util
         {
             get
             {
-                CreateParams _CP = base.CreateParams;
-                return _CP;
+                return base.CreateParams;
             }
         }
 

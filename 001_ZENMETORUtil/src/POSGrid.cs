@@ -477,14 +477,14 @@ namespace ZENMETOR.Util
             // Writes into the header row from column 0. A list longer than the column count
             // throws.
             for (System.Int32 i = 0; i < titlecol.Length; i++)
-                this[0, i] = (System.Object)titlecol[i];
+                this[0, i] = titlecol[i];
         }
 
         public void FillGridFormat(System.Collections.Generic.List<System.Int32> hcol)
         {
             SetGrid_Format();
             for (System.Int32 i = 0; i < hcol.Count; i++)
-                this.Cols[(System.Int32)hcol[i]].Visible = false;
+                this.Cols[hcol[i]].Visible = false;
         }
 
         public void FillGridDT(System.String QueryStr)
@@ -496,7 +496,6 @@ namespace ZENMETOR.Util
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
             System.Int32 rowcount = -100;
-            System.Collections.ArrayList tempMinuteSale = new System.Collections.ArrayList();
             rowcount = clsDBProcess.DBSelect(QueryStr, dt, true, true);
 
             // initCustomStyles runs before rows are added, so HideStyle exists when rows need it.
@@ -535,11 +534,11 @@ namespace ZENMETOR.Util
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
             System.Int32 rowcount = -100;
-            System.Collections.ArrayList tempMinuteSale = new System.Collections.ArrayList();
+            System.Collections.ArrayList rowList = new System.Collections.ArrayList();
             // An empty query returns before the rows are cleared, so the grid keeps its earlier
             // contents. The wait cursor set above is not reset on this path.
             if (string.IsNullOrEmpty(QueryStr)) return;
-            rowcount = clsDBProcess.DBSelect(QueryStr, tempMinuteSale, true);
+            rowcount = clsDBProcess.DBSelect(QueryStr, rowList, true);
 
             initCustomStyles();
 
@@ -547,9 +546,9 @@ namespace ZENMETOR.Util
             if (ChangedRowCount != null) this.OnChangedRowCount(this, (this.Rows).Count);
 
             this.Redraw = false;
-            for (System.Int32 irow = 0; irow < tempMinuteSale.Count; irow++)
+            for (System.Int32 irow = 0; irow < rowList.Count; irow++)
             {
-                System.String[] arrStr = (System.String[])tempMinuteSale[irow];
+                System.String[] arrStr = (System.String[])rowList[irow];
                 //칼럼수를 받아 해당칼럼에 순위를 삽입 한다(파라미터 변경 가능)
                 if (this.Cols.IndexOf("NO") > -1)
                 {
@@ -685,7 +684,7 @@ namespace ZENMETOR.Util
                 System.String[] strs = new System.String[dt.Columns.Count];
                 for (System.Int32 i = 0; i < dt.Columns.Count; i++)
                     strs[i] = dr[i].ToString();
-                al.Add((System.Object)strs);
+                al.Add(strs);
             }
 
             this.FillGrid(al);
@@ -693,14 +692,14 @@ namespace ZENMETOR.Util
         //16진수 코드를 색상으로 변환한다
         private System.Drawing.Color ColorFromHex(System.String hexcolorcode, System.Boolean diableTransparentColor)
         {
-            System.Drawing.Color WhiteColor = Color.White;
+            System.Drawing.Color color = Color.White;
             try
             {
                 if (hexcolorcode.Length >= 6)
                 {
                     // The hex text is read as an OLE colour, whose byte order is BGR, not RGB.
                     // Text shorter than 6 characters gives White.
-                    WhiteColor = ColorTranslator.FromOle(Convert.ToInt32(hexcolorcode, 16));
+                    color = ColorTranslator.FromOle(Convert.ToInt32(hexcolorcode, 16));
                     System.Int32 alpha = 255;
                     if (!diableTransparentColor)
                     {
@@ -711,14 +710,14 @@ namespace ZENMETOR.Util
                             alpha = Int32.Parse(hexcolorcode.Substring((hexcolorcode.Length - 8), 2), System.Globalization.NumberStyles.HexNumber);
                         }
                     }
-                    WhiteColor = Color.FromArgb(alpha, WhiteColor);
+                    color = Color.FromArgb(alpha, color);
                 }
             }
             catch (System.Exception eX)
             {
                 System.Diagnostics.Debug.Print(eX.Message);
             }
-            return WhiteColor;
+            return color;
         }
 
         //c1 Grid 속성들..
@@ -854,10 +853,8 @@ namespace ZENMETOR.Util
 
         public System.String SetGrid_ColFormat(GridFormatID fID)
         {
-            System.String format = null;
             // For example, GridFormatID.Amount looks up the key "FM102".
-            format = clsConfig.codevals("FM" + ((System.Int32)fID).ToString(), 1);
-            return format;
+            return clsConfig.codevals("FM" + ((System.Int32)fID).ToString(), 1);
         }
 
         public void Grid_RowColor(System.Int32 sCol, System.Int32 endRow, System.Int32 startCol)

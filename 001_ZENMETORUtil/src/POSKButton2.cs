@@ -11,7 +11,7 @@ namespace ZENMETOR.Util
     {
         #region µû¸áÇÊµå
 
-        private int m_intTextGap = (int)0;
+        private int m_intTextGap = 0;
 
         private object m_objDataTag = null;
 

@@ -94,8 +94,8 @@ namespace ZENMETOR.Util.BASE
             }
 
 
-            string SQLSTR = cmbLang.Text.ToString() != null ? cmbLang.Text.ToString() == "" ? "" : cmbLang.SelectedValue.ToString() : "";
-            clsUtil.writeini("LOCALE", "LANG", SQLSTR.ToUpper());
+            string langCode = cmbLang.Text.ToString() != null ? cmbLang.Text.ToString() == "" ? "" : cmbLang.SelectedValue.ToString() : "";
+            clsUtil.writeini("LOCALE", "LANG", langCode.ToUpper());
             clsUtil.writeini("DB", "DBIP", txtDBServer.Text.Trim());
             clsUtil.writeini("UPDATE", "UPDATE SERVER", @"update.vendor.example|1|100");
             // INSTANCE is only written when an instance row is selected. Otherwise the value
