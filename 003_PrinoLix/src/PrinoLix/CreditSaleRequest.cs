@@ -423,12 +423,10 @@ namespace PrinoLix
         /// </summary>
         public static string GetClientRef(string strUniqueNum, string strAppName, string strAppVersion)
         {
-            string clientRef = string.Empty;
             string appName = strAppName.Replace(" ", "");
             string appVersion = strAppVersion.Replace(".", "");
             appVersion = appVersion.Replace(" ", "");
-            clientRef = "0" + strUniqueNum + "V" + appName.Substring(0, 3) + "v" + appVersion.Substring(0, 2);
-            return clientRef;
+            return "0" + strUniqueNum + "V" + appName.Substring(0, 3) + "v" + appVersion.Substring(0, 2);
         }
 
         public string GetXMLData()
@@ -443,8 +441,8 @@ namespace PrinoLix
             // that reference.
             memStream = (MemoryStream)writer.BaseStream;
             //Get the string 
-            UTF8Encoding encoder1 = new UTF8Encoding();
-            xmlString = encoder1.GetString(memStream.ToArray());
+            UTF8Encoding utf8Encoder = new UTF8Encoding();
+            xmlString = utf8Encoder.GetString(memStream.ToArray());
             // The writer was given Encoding.UTF8, which writes a byte order mark, and decoding
             // turns it into a leading U+FEFF character that this drops. With an encoding that
             // writes no mark, this would cut the opening '<' instead.

@@ -19,7 +19,6 @@ namespace PrinoLix
         {
             DSIPDCXLib.DsiPDCX dSIPDCX = new DSIPDCXLib.DsiPDCX();
             dSIPDCX.ServerIPConfig(HostName, 1);
-            string xmlStrResult = "";
             string req = "<TStream><Admin>" +
                          "<MerchantID>" + MerchantID + "</MerchantID>" +
                          "<OperatorID>" + OperatorID + "</OperatorID>" +
@@ -31,12 +30,11 @@ namespace PrinoLix
                          "<TerminalName>" + TerminalName + "</TerminalName>" +
                          "<ShiftID>" + ShiftID + "</ShiftID>" +
                          "<Memo>" + AppNameVersion + "</Memo></Admin></TStream>";
-            return xmlStrResult = dSIPDCX.ProcessTransaction(req, 0);
+            return dSIPDCX.ProcessTransaction(req, 0);
         }
         //ProcessTransaction 
         public ResponseResult ProcessTransaction(CardInfo cardInfo, out string XmlResult)
         {
-            ResponseResult processData = new ResponseResult();
             XmlResult = string.Empty;
             dsi.ServerIPConfig(cardInfo.HostName, 1);
             string xmlStrResult = "";
@@ -186,8 +184,7 @@ namespace PrinoLix
             }
 
             XmlResult = dsi.ProcessTransaction(xmlStrResult, 1);
-            processData = ParseTranResponse(XmlResult);
-            return processData;
+            return ParseTranResponse(XmlResult);
         }
 
 
@@ -196,7 +193,6 @@ namespace PrinoLix
         {
             DSIPDCXLib.DsiPDCX dSIPDCX = new DSIPDCXLib.DsiPDCX();
             dSIPDCX.ServerIPConfig(cardInfo.HostName, 1);
-            string xmlStrResult = "";
             string req = "<TStream><Admin>" +
                          "<MerchantID>" + cardInfo.MerchantNumber + "</MerchantID>" +
                          "<OperatorID>" + cardInfo.ECRRefNum + "</OperatorID><TranType>Administrative</TranType>" +
@@ -205,14 +201,13 @@ namespace PrinoLix
                          "<ComPort>" + cardInfo.ComPort + "</ComPort>" +
                          "<TerminalName>" + cardInfo.TerminalName + "</TerminalName>" +
                          "</Admin></TStream>";
-            return xmlStrResult = dSIPDCX.ProcessTransaction(req, 0);
+            return dSIPDCX.ProcessTransaction(req, 0);
         }
         //CloseBatch
         public string CloseBatch(CardInfo cardInfo)
         {
             DSIPDCXLib.DsiPDCX dSIPDCX = new DSIPDCXLib.DsiPDCX();
             dSIPDCX.ServerIPConfig(cardInfo.HostName, 1);
-            string xmlStrResult = "";
             string req = "<TStream><Admin>" +
                          "<MerchantID>" + cardInfo.MerchantNumber + "</MerchantID>" +
                          "<OperatorID>" + cardInfo.ECRRefNum + "</OperatorID><TranType>Administrative</TranType>" +
@@ -232,14 +227,13 @@ namespace PrinoLix
                          "<DebitReturnAmount>" + cardInfo.DebitReturnAmount + "</DebitReturnAmount>" +
                          "<TerminalName>" + cardInfo.TerminalName + "</TerminalName>" +
                          "</Admin></TStream>";
-            return xmlStrResult = dSIPDCX.ProcessTransaction(req, 0);
+            return dSIPDCX.ProcessTransaction(req, 0);
         }
         //ClearBatch
         public string ClearBatch(CardInfo cardInfo)
         {
             DSIPDCXLib.DsiPDCX dSIPDCX = new DSIPDCXLib.DsiPDCX();
             dSIPDCX.ServerIPConfig(cardInfo.HostName, 1);
-            string xmlStrResult = "";
             string req = "<TStream><Admin>" +
                          "<MerchantID>" + cardInfo.MerchantNumber + "</MerchantID>" +
                          "<OperatorID>" + cardInfo.ECRRefNum + "</OperatorID>" +                         
@@ -248,7 +242,7 @@ namespace PrinoLix
                          "<ComPort>" + cardInfo.ComPort + "</ComPort>" +
                          "<TerminalName>" + cardInfo.TerminalName + "</TerminalName>" +
                          "</Admin></TStream>";
-            return xmlStrResult = dSIPDCX.ProcessTransaction(req, 0);
+            return dSIPDCX.ProcessTransaction(req, 0);
         }
 
         #endregion

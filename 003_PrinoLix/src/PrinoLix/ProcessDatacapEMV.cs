@@ -55,7 +55,6 @@ namespace PrinoLix
             // sent whatever IsAppRunning holds.
             DsiEMVX dsi = new DsiEMVXClass();
             XmlResult = string.Empty;
-            ResponseResult tmp = new ResponseResult();
             strTranType = "EMVPadReset";
 
             // The request is one unbroken string, unlike the line-per-element builders below. The
@@ -75,8 +74,7 @@ namespace PrinoLix
 
             XmlResult = dsi.ProcessTransaction(strPadReset.ToString());
             // Parse XML Response from Datacap
-            tmp = ParseTranResponse(XmlResult);
-            return tmp;
+            return ParseTranResponse(XmlResult);
         }
 
         /// <summary>
@@ -511,7 +509,6 @@ namespace PrinoLix
         {
             XmlResult = string.Empty;
 
-            ResponseResult tmp = new ResponseResult();
             StringBuilder xmlToSend = new StringBuilder();
 
             xmlToSend.Append("<?xml version=\"1.0\" ?>").AppendLine();
@@ -533,8 +530,7 @@ namespace PrinoLix
 
             XmlResult = dsi.ProcessTransaction(xmlToSend.ToString());
             // Parse XML Response from Datacap
-            tmp = ParseBatchResponse(XmlResult);
-            return tmp;
+            return ParseBatchResponse(XmlResult);
         }
 
         /// <summary>
@@ -546,7 +542,6 @@ namespace PrinoLix
         {
             XmlResult = string.Empty;
 
-            ResponseResult tmp = new ResponseResult();
             StringBuilder xmlToSend = new StringBuilder();
 
             xmlToSend.Append("<?xml version=\"1.0\" ?>").AppendLine();
@@ -592,8 +587,7 @@ namespace PrinoLix
 
             XmlResult = dsi.ProcessTransaction(xmlToSend.ToString());
             // Parse XML Response from Datacap
-            tmp = ParseBatchResponse(XmlResult);
-            return tmp;
+            return ParseBatchResponse(XmlResult);
         }
         #endregion
 
