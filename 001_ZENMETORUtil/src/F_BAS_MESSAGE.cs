@@ -111,7 +111,6 @@ namespace ZENMETOR.Util
             G_Mbb = MsgBtn.OK;
             this.fontsize = 14f;
             this.FN_MsgBoxBtn();
-            lbMsg.Text = G_Msg;
         }
 
         // 출력메세지, 버튼 1개의 메시지 박스
@@ -172,7 +171,6 @@ namespace ZENMETOR.Util
             this.fontsize = 14f;
             this.FN_MsgBoxBtn();
             this.FN_Custum_Msg(Ok_Msg);
-            lbMsg.Text = G_Msg;
         }
 
         // 출력메세지, 버튼 2개의 메시지 박스
@@ -243,7 +241,6 @@ namespace ZENMETOR.Util
             this.fontsize = 14f;
             this.FN_MsgBoxBtn();
             this.FN_Custum_Msg(Yes_Msg, No_Msg);
-            lbMsg.Text = G_Msg;
         }
 
         // 출력메세지, 버튼 3개의 메시지 박스
@@ -322,7 +319,6 @@ namespace ZENMETOR.Util
             this.fontsize = 14f;
             this.FN_MsgBoxBtn();
             this.FN_Custum_Msg(Yes_Msg, No_Msg, Cancel_Msg);
-            lbMsg.Text = G_Msg;
         }
 
 
@@ -388,7 +384,6 @@ namespace ZENMETOR.Util
             G_Mbb = M_Mbb;
             this.fontsize = 14f;
             this.FN_MsgBoxBtn();
-            lbMsg.Text = G_Msg;
         }
 
         #endregion
@@ -409,8 +404,8 @@ namespace ZENMETOR.Util
 
         #region 이벤트(message box가 시작될때 한번)
         /// <summary>
-        /// The message text reaches lbMsg here and in each F_BAS_MESSAGE_Init, so G_Msg
-        /// has to be set before the form is first shown.
+        /// The message text reaches lbMsg here and in FN_MsgBoxBtn, which every constructor with a
+        /// message and every F_BAS_MESSAGE_Init runs.
         /// </summary>
         private void F_BAS_MESSAGE_Load(object sender, EventArgs e)              // 클래스 구성때 불러온다...
         {
@@ -419,7 +414,7 @@ namespace ZENMETOR.Util
         #endregion
         #region 메시지박스 버튼 visible
         /// <summary>
-        /// Applies alert mode, the label font and the button layout for G_Mbb. The font replaces
+        /// Applies the message text, alert mode, the label font and the button layout for G_Mbb. The font replaces
         /// the designer's Tahoma 14.25 with Arial at fontsize.
         /// </summary>
         private void FN_MsgBoxBtn()
@@ -435,6 +430,7 @@ namespace ZENMETOR.Util
                 timer1.Interval = 600;
                 timer1.Enabled = true;
             }
+            lbMsg.Text = G_Msg;
             lbMsg.Font = new Font("Arial", this.fontsize, FontStyle.Bold);
             // Buttons are 149 px wide and the layouts share a centre near x 372 in pnlCenter. One
             // button spans 298..447, two span 212..523, three span 143..603.
