@@ -107,8 +107,8 @@ namespace DorneVan.Managers
                 {
                     while (true)
                     {
-                        // Polls once a second, so the event fires between 2 and about 3 seconds after the
-                        // last change.
+                        // Polls once a second, so the event fires between 2 and about 3 seconds
+                        // after the last change.
                         while ((DateTime.Now - _lastSyncFired).TotalSeconds < THRESHOLD_SYNC_WAIT_TIME_SECOND)
                             await System.Threading.Tasks.Task.Delay(1000);
                         // A change that came in while SyncEvent ran sends the task round again.
