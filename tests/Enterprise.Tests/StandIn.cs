@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 
 namespace Enterprise.Tests
@@ -50,6 +51,24 @@ namespace Enterprise.Tests
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
             return port;
+        }
+
+        /// <summary>Answers the next HTTP request to url with body, on a thread of its own; close the listener once the reply is read.</summary>
+        public static HttpListener ReplyOnce(string url, string body)
+        {
+            var listener = new HttpListener();
+            listener.Prefixes.Add(url);
+            listener.Start();
+            var server = new Thread(() =>
+            {
+                HttpListenerContext ctx = listener.GetContext();
+                new StreamReader(ctx.Request.InputStream).ReadToEnd();
+                byte[] bytes = Encoding.UTF8.GetBytes(body);
+                ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                ctx.Response.Close();
+            });
+            server.Start();
+            return listener;
         }
     }
 }

@@ -2,8 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
-using System.Text;
 using System.Threading;
 using System.Xml.Serialization;
 using PrinoLix;
@@ -136,25 +134,13 @@ namespace Enterprise.Tests.PrinoLix
         public void SendMessage_OkStatusWithoutTransactionResponseReturnsEmpty()
         {
             string url = "http://127.0.0.1:" + StandIn.FreePort() + "/";
-            var listener = new HttpListener();
-            listener.Prefixes.Add(url);
-            listener.Start();
-            var server = new Thread(() =>
-            {
-                HttpListenerContext ctx = listener.GetContext();
-                new StreamReader(ctx.Request.InputStream).ReadToEnd();
-                byte[] body = Encoding.UTF8.GetBytes("<Response Version=\"3\" xmlns=\"http://securetransport.dw/rcservice/xml\"><Status StatusCode=\"OK\"/></Response>");
-                ctx.Response.OutputStream.Write(body, 0, body.Length);
-                ctx.Response.Close();
-            });
-            server.Start();
+            HttpListener server = StandIn.ReplyOnce(url, "<Response Version=\"3\" xmlns=\"http://securetransport.dw/rcservice/xml\"><Status StatusCode=\"OK\"/></Response>");
             CardInfo card = Card("Sale", "Visa", false);
             card.DatawireURL = url;
 
             string reply = new HttpPostHandler().SendMessage(new CreditSaleRequest(card).GetXMLData(), card, out string status, out string returnCode);
 
-            server.Join();
-            listener.Close();
+            server.Close();
             Assert.Equal("OK", status);
             Assert.Equal("", returnCode);
             Assert.Equal("", reply);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
 using System.Net;
-using System.Text;
 using System.Threading;
 using PrinoLix;
 using Xunit;
@@ -127,24 +126,13 @@ namespace Enterprise.Tests.PrinoLix
                 + "  <AdditionalParameters>\n    <SignatureData />\n    <AmountDetails>\n      <UserTip>1.00</UserTip>\n      <Cashback>2.00</Cashback>\n"
                 + "    </AmountDetails>\n  </AdditionalParameters>\n</TransactionResult>";
             int port = StandIn.FreePort();
-            var terminal = new HttpListener();
-            terminal.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            terminal.Start();
-            var server = new Thread(() =>
-            {
-                HttpListenerContext ctx = terminal.GetContext();
-                byte[] body = Encoding.UTF8.GetBytes(reply);
-                ctx.Response.OutputStream.Write(body, 0, body.Length);
-                ctx.Response.Close();
-            });
-            server.Start();
+            HttpListener terminal = StandIn.ReplyOnce("http://127.0.0.1:" + port + "/", reply);
             CardInfo card = Merchant("SALE", "12.50");
             card.IP = "127.0.0.1";
             card.Port = port.ToString();
 
             ResponseResult sale = new ProcessMerchantWarehouse().ProcessTransaction(card);
 
-            server.Join();
             terminal.Close();
             Assert.Equal(new[] { "DECLINED", null, "JANE DOE", null, "1.00", "2.00" },
                 new[] { sale.ResultCode, sale.AuthCode, sale.Cardholder, sale.SignatureData, sale.UserTip, sale.Cashback });
