@@ -1,4 +1,7 @@
 using System;
+using System.IO;
+using System.Security;
+using System.Security.Authentication;
 using System.Text;
 using System.Net.Security;
 using System.Net.Sockets;
@@ -64,21 +67,20 @@ namespace PrinoLix
                         // entry sends track data instead.
                         if (cardInfo.EntryMethod.ToString().ToUpper() == "MANUAL")
                         {
-                            // Field values are concatenated without XML escaping, so a value
-                            // containing characters such as ampersand or less-than will change the
-                            // document structure.
+                            // The card and customer values are XML-escaped, so a character such as
+                            // ampersand or less-than stays text and the document keeps its structure.
                             strRequest = "<PLRequest><Command>" + strTransType + "</Command><Id>" + cardInfo.InvoiceNum + "</Id><ClientMAC>" + cardInfo.MacAddress
                                 + "</ClientMAC><Amount>" + cardInfo.Amount + "</Amount><Input>" + cardInfo.EntryMethod + "</Input>"
-                                + "<CardNumber>" + cardInfo.CardNumber + "</CardNumber><ExpiryDate>" + cardInfo.ExpDate + "</ExpiryDate>"
-                                + "<AVSStreet>" + cardInfo.Street + "</AVSStreet><AVSZip>" + cardInfo.Zipcode + "</AVSZip>"
-                                + "<CVV>" + cardInfo.CVC + "</CVV><ReqPPSigCapture>" + cardInfo.CaptureSignature + "</ReqPPSigCapture></PLRequest>";
+                                + "<CardNumber>" + SecurityElement.Escape(cardInfo.CardNumber) + "</CardNumber><ExpiryDate>" + SecurityElement.Escape(cardInfo.ExpDate) + "</ExpiryDate>"
+                                + "<AVSStreet>" + SecurityElement.Escape(cardInfo.Street) + "</AVSStreet><AVSZip>" + SecurityElement.Escape(cardInfo.Zipcode) + "</AVSZip>"
+                                + "<CVV>" + SecurityElement.Escape(cardInfo.CVC) + "</CVV><ReqPPSigCapture>" + cardInfo.CaptureSignature + "</ReqPPSigCapture></PLRequest>";
                         }
                         else
                         {
                             strRequest = "<PLRequest><Command>" + strTransType + "</Command><Id>" + cardInfo.InvoiceNum + "</Id><ClientMAC>" + cardInfo.MacAddress 
                                 + "</ClientMAC><Amount>" + cardInfo.Amount + "</Amount><TaxAmount></TaxAmount><Input>" + cardInfo.EntryMethod 
-                                + "</Input><Track2>" + cardInfo.Track2Info + "</Track2><Track1>" + cardInfo.Track1Info 
-                                + "</Track1><CustomerCode>" + cardInfo.CustomerCode + "</CustomerCode><ReqPPSigCapture>" + cardInfo.CaptureSignature + "</ReqPPSigCapture></PLRequest>";
+                                + "</Input><Track2>" + SecurityElement.Escape(cardInfo.Track2Info) + "</Track2><Track1>" + SecurityElement.Escape(cardInfo.Track1Info) 
+                                + "</Track1><CustomerCode>" + SecurityElement.Escape(cardInfo.CustomerCode) + "</CustomerCode><ReqPPSigCapture>" + cardInfo.CaptureSignature + "</ReqPPSigCapture></PLRequest>";
                         
                         }
                         break;
@@ -102,8 +104,8 @@ namespace PrinoLix
                 string strStatus = string.Empty;
                 strSend = SendRequest(strRequest, cardInfo.IP, cardInfo.Port, out strStatus);
 
-                // Only a socket failure sets CONNECTIONERROR; any other reply, including an empty
-                // one, is passed to the XML parser.
+                // Only a connection failure (socket, SSL handshake or read) sets CONNECTIONERROR; any
+                // other reply, including an empty one, is passed to the XML parser.
                 if (strStatus != "CONNECTIONERROR")
                 {
                     return ParseResponse(strSend);
@@ -128,7 +130,7 @@ namespace PrinoLix
         /// <returns></returns>
         private string SendRequest(string PLRequest, string strIP, string strPort, out string strStatus)
         {
-            // The status stays empty unless a SocketException is caught.
+            // The status stays empty unless the connection fails.
             strStatus = string.Empty;
             // A fixed 90024-byte buffer sets the largest reply that can be read; a longer reply is
             // cut off.
@@ -152,8 +154,11 @@ namespace PrinoLix
                     Byte[] request = Encoding.ASCII.GetBytes(PLRequest);
 
                     stream.Write(request, 0, request.Length);
-                    // A single Read may return only part of the reply.
-                    int nLen = stream.Read(bytes, 0, bytes.Length);
+                    // The reply may come in parts, so it is read until its closing tag or the end of
+                    // the connection.
+                    int nLen = 0, nRead;
+                    while (!Encoding.ASCII.GetString(bytes, 0, nLen).Contains("</PLResponse>") && (nRead = stream.Read(bytes, nLen, bytes.Length - nLen)) > 0)
+                        nLen += nRead;
 
                     client.Close();
 
@@ -161,7 +166,7 @@ namespace PrinoLix
                     // trimming further down removes them.
                     strResponse = System.Text.Encoding.ASCII.GetString(bytes, 0, bytes.Length);
                 }
-                catch (SocketException SE)
+                catch (Exception SE) when (SE is SocketException || SE is IOException || SE is AuthenticationException)
                 {
                     strResponse = SE.Message;
                     strStatus = "CONNECTIONERROR";
@@ -176,9 +181,12 @@ namespace PrinoLix
                     socket.Connect(IPAddress.Parse(strIP), Convert.ToInt32(strPort));
                     socket.Send(System.Text.Encoding.ASCII.GetBytes(PLRequest));
                     
-                    // A single Receive call is made, so a reply that arrives in several segments
-                    // is read only partly.
-                    if (socket.Receive(bytes, 90024, SocketFlags.None) > 0)
+                    // A reply that arrives in several segments is read until its closing tag or the
+                    // end of the connection.
+                    int nLen = 0, nRead;
+                    while (!Encoding.ASCII.GetString(bytes, 0, nLen).Contains("</PLResponse>") && (nRead = socket.Receive(bytes, nLen, bytes.Length - nLen, SocketFlags.None)) > 0)
+                        nLen += nRead;
+                    if (nLen > 0)
                     {
                         strResponse = System.Text.Encoding.ASCII.GetString(bytes);
                     }
@@ -288,9 +296,9 @@ namespace PrinoLix
                 if (xNode["GCVoidCountHost"] != null) resResult.GCVoidCountHost = xNode["GCVoidCountHost"].InnerText.ToString();
                 if (xNode["GCVoidAmountHost"] != null) resResult.GCVoidAmountHost = xNode["GCVoidAmountHost"].InnerText.ToString();
 
-                // SelectSingleNode returns null when there is no Receipt element, and reading
-                // ChildNodes then throws NullReferenceException.
-                foreach (XmlNode xReceiptNode in xNode.SelectSingleNode("Receipt").ChildNodes)
+                // A reply without a Receipt element, such as a batch summary or an error, leaves the
+                // receipt lines unset.
+                foreach (XmlNode xReceiptNode in xNode.SelectNodes("Receipt/*"))
                 {
                     if (xReceiptNode.LocalName == "Receipt1") resResult.Receipt1 = xReceiptNode.InnerText.ToString();
                     if (xReceiptNode.LocalName == "Receipt2") resResult.Receipt2 = xReceiptNode.InnerText.ToString();

@@ -1,6 +1,10 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using System.Xml.Linq;
 using PrinoLix;
 using Xunit;
@@ -241,7 +245,9 @@ namespace Enterprise.Tests.PrinoLix
         [Fact]
         public void SaleAndRefund_KeyedOrSwiped_AreApprovedWithAReceipt()
         {
-            ResponseResult keyed = Run(Card("CCSALE", "PR-SALE"));
+            CardInfo keyedCard = Card("CCSALE", "PR-SALE");
+            keyedCard.Street = "1 Main St & 2nd Ave";
+            ResponseResult keyed = Run(keyedCard);
             Assert.Equal(new[] { "APPROVED", "CCSALE", "12.50", "XXXXXXXXXXXX0026" }, new[] { keyed.ResultCode, keyed.TransactionType, keyed.ApprovedAmount, keyed.CardNumber });
             Assert.False(string.IsNullOrEmpty(keyed.AuthCode + keyed.RefNum + keyed.Receipt1));
             CardInfo swiped = Card("ccsale", "PR-SALE");
@@ -285,6 +291,37 @@ namespace Enterprise.Tests.PrinoLix
             CardInfo away = Card("CCSALE", "PR-ERR");
             away.Port = StandIn.FreePort().ToString();
             Assert.Equal("CONNECTIONERROR", Run(away).ResultCode);
+            // SSL asked of a terminal that talks plain TCP: the handshake fails.
+            CardInfo plain = Card("CCSALE", "PR-ERR");
+            plain.OperationMode = "0";
+            Assert.Equal("CONNECTIONERROR", Run(plain).ResultCode);
+        }
+
+        [Fact]
+        public void BatchSummary_InTwoSegmentsWithoutAReceipt_IsReadWhole()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var terminal = new Thread(() =>
+            {
+                using (TcpClient client = listener.AcceptTcpClient())
+                {
+                    NetworkStream stream = client.GetStream();
+                    stream.Read(new byte[4096], 0, 4096);
+                    foreach (string part in new[] { "<PLResponse><Command>BATCHSUMMARY</Command><Result>APPROVED</Result>", "<TotalItemCount>3</TotalItemCount></PLResponse>" })
+                    {
+                        stream.Write(Encoding.ASCII.GetBytes(part), 0, part.Length);
+                        Thread.Sleep(300);
+                    }
+                }
+            });
+            terminal.Start();
+            CardInfo ci = Card("BATCHSUMMARY", "PR-SEG");
+            ci.Port = ((IPEndPoint)listener.LocalEndpoint).Port.ToString();
+            ResponseResult summary = Run(ci);
+            terminal.Join();
+            listener.Stop();
+            Assert.Equal(new[] { "APPROVED", "3", null }, new[] { summary.ResultCode, summary.TotalItemCount, summary.Receipt1 });
         }
     }
 }
