@@ -79,17 +79,22 @@ namespace PrinoLix
                     tp.orderid = cardInfo.RefNum;
 
                     // When the history ID differs from AcqRefData, the earlier entry is voided
-                    // first; the result of that void is discarded, and the post goes ahead either
-                    // way.
+                    // first; a void that is not approved ends the adjust with its result, so the
+                    // earlier post is not charged beside the new one.
                     if (cardInfo.HistoryID != cardInfo.AcqRefData)
                     {
                         tp.amount = float.Parse(cardInfo.Amount);
                         tp.historyid = cardInfo.HistoryID;
-                        bindings.processVoid(tp);
+                        pResult = bindings.processVoid(tp);
+                        if (!string.Equals(pResult.status, "Approved", StringComparison.OrdinalIgnoreCase))
+                        {
+                            resResult = LoadResponseResult(pResult);
+                            break;
+                        }
                     }
 
-                    // The post is always made against AcqRefData, whether or not a void happened
-                    // before it.
+                    // The post is made against AcqRefData, whether or not a void happened before
+                    // it.
                     tp.historyid = cardInfo.AcqRefData;
                     tp.amount = float.Parse(cardInfo.Amount);
 

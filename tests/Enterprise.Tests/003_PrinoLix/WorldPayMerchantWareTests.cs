@@ -77,6 +77,8 @@ namespace Enterprise.Tests.PrinoLix
             Assert.Equal("Approved", second.ResultCode);
             Assert.Equal("25.00", second.ApprovedAmount);
             Assert.Equal(sale.RefNum, second.RefNum);
+            // The earlier post is voided already: the void is declined, and no second post is made.
+            Assert.Equal("Declined", WorldPay("TipAdjust", "27.00", sale, first.HistoryID).ResultCode);
             Assert.Equal("Declined", WorldPay("VOID", "23.00", first).ResultCode);
         }
 
