@@ -43,8 +43,8 @@ namespace DorneVan.Models
         {
         }
         /// <summary>
-        /// TYPE and SOUND_TYPE must hold integer text, and the boolean columns must hold non-null
-        /// bools, or the parse or cast throws.
+        /// TYPE must hold integer text, and the boolean columns must hold non-null bools, or the
+        /// parse or cast throws. A null popup time, font size or sound type takes its default.
         /// </summary>
         public TypeNoteficationSettings(System.Data.DataRow row, bool isGeneralNoteficationEnabled)
         {
@@ -56,13 +56,13 @@ namespace DorneVan.Models
             IsSoundEnabled = (bool)row["IS_SOUNDENABLED"];
             IS_ORDERNUMBER_SOUNDENABLED = (bool)row["IS_ORDERNUMBER_SOUNDENABLED"];
             IS_POPUPMESSAGE_VISIBLE = (bool)row["IS_POPUPMESSAGE_VISIBLE"];
-            TIME_POPUPMESSAGE_VISIBLE = row["TIME_POPUPMESSAGE_VISIBLE"]?.ToString() ?? "3";
+            TIME_POPUPMESSAGE_VISIBLE = row.IsNull("TIME_POPUPMESSAGE_VISIBLE") ? "3" : row["TIME_POPUPMESSAGE_VISIBLE"].ToString();
             BACK_COLOR = row["BACK_COLOR"]?.ToString() ?? "#ffffff";
             FONT_COLOR = row["FONT_COLOR"]?.ToString() ?? "#000000";
-            FONT_SIZE = row["FONT_SIZE"]?.ToString() ?? "16.0";
+            FONT_SIZE = row.IsNull("FONT_SIZE") ? "16.0" : row["FONT_SIZE"].ToString();
             SOUND_FILE_PATH = row["SOUND_FILE_PATH"]?.ToString() ?? "";
             SPEACH_TXT = row["SPEACH_TXT"]?.ToString() ?? "";
-            SOUND_TYPE = (Enum.SoundType)int.Parse(row["SOUND_TYPE"]?.ToString() ?? "0");
+            SOUND_TYPE = (Enum.SoundType)int.Parse(row.IsNull("SOUND_TYPE") ? "0" : row["SOUND_TYPE"].ToString());
             OutputDeviceId = row["GENERAL_OUTPUT_SOUND_DEVICE"]?.ToString() ?? "";
         }
 
