@@ -429,6 +429,8 @@ namespace ZENMETOR.Util
                         _al.Add(arr);
                     }
                 }
+                else
+                    return -1;
                 return 0;
             }
             catch (Exception e)
@@ -762,8 +764,11 @@ namespace ZENMETOR.Util
                     init();
                 }
             }
-            catch
+            catch (Exception e)
             {
+                clsUtil.writeerrlog(e.Message + e.StackTrace);
+                clsUtil.L4NLogger.AppendLog(" DB Error ", Log4NetLogger.LogType.Error, e);
+                if (Environment.UserInteractive) MessageBox.Show(e.Message);
             }
             finally
             {
@@ -1040,6 +1045,8 @@ namespace ZENMETOR.Util
                         _al.Add(arr);
                     }
                 }
+                else
+                    return -1;
                 return 0;
             }
             catch (Exception e)

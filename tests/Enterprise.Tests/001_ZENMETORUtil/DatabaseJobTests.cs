@@ -129,6 +129,8 @@ namespace Enterprise.Tests.ZENMETORUtil
             Assert.Equal(0, clsDBProcess.DBSelect("SELECT CODE FROM ITEM_FORMS WHERE CODE > 'A'", dt));
             Assert.Equal(3, dt.Rows.Count);
             Assert.Equal(-1, clsDBProcess.DBSelect("SELECT * FROM NO_SUCH_TABLE", dt, false));
+            Assert.Equal(-1, clsDBProcess.DBSelect("SELECT * FROM NO_SUCH_TABLE", new ArrayList(), false));
+            Assert.Equal(-1, clsDBProcess.DBSelect(new SqlCommand("SELECT * FROM NO_SUCH_TABLE"), new ArrayList()));
 
             var byCode = new SqlCommand("SELECT NAME FROM ITEM_FORMS WHERE CODE = @c");
             byCode.Parameters.AddWithValue("@c", "B");
@@ -225,6 +227,14 @@ namespace Enterprise.Tests.ZENMETORUtil
             clsDBProcess.ChangeDB("POPS_OTHER");
             Assert.Equal("POPS_OTHER", clsDBProcess.CurrentDBSetup);
             Assert.Contains("Initial Catalog=POPS_OTHER;", clsDBProcess.GetConnectionString());
+            // With no server at the address, the failed switch goes to the error log.
+            clsUtil.writeini("DB", "DBIP", "127.0.0.1," + StandIn.FreePort());
+            clsDBProcess.init();
+            string log = Path.Combine(Dir, "LOG", "ERR_" + DateTime.Now.ToString("yyyyMMdd") + ".log");
+            long logged = File.Exists(log) ? new FileInfo(log).Length : 0;
+            clsDBProcess.ChangeDB("POPS_TRAINING");
+            Assert.Contains("ChangeDB", File.ReadAllText(log).Substring((int)logged));
+            clsUtil.writeini("DB", "DBIP", db.Sql.DataSource);
 
             // [DB] UseEnc=1: the connection strings come from the dat's sections.
             string cs = "Data Source=" + db.Sql.DataSource + ";User ID=pos;Password=pos1234;Initial Catalog=";
