@@ -93,8 +93,8 @@ namespace PrinoLix
                         }
                     }
 
-                    // The post is made against AcqRefData, whether or not a void happened before
-                    // it.
+                    // The post is made against AcqRefData, with no void before it or after an
+                    // approved one.
                     tp.historyid = cardInfo.AcqRefData;
                     tp.amount = float.Parse(cardInfo.Amount);
 
